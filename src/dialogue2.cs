@@ -13,7 +13,7 @@ public class dialogue2 : MonoBehaviour
     public GUITexture dialogue3;
     public GUITexture dialogue4;
     public GUITexture dialogue5;
-    int visible;
+    public int visible;
     int flag;
     public int dialogueCounter;
     GUITexture[] dialogueS;

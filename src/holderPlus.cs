@@ -50,8 +50,8 @@ public class holderPlus : UnityEngine.MonoBehaviour
 	private object holdicon;
 	private object targetNumber;
 	private object targetANumber;
-	private bool holdNormal;
-	private bool holdTarget;
+	public bool holdNormal;
+	public bool holdTarget;
 	private float fadeSpeed = 0.5f;
 	private float timeLeft = 0.5f;
 	private int hitA = 0;

@@ -53,9 +53,9 @@ public class holderPlus2 : UnityEngine.MonoBehaviour
     private object targetNumber;
     private object targetANumber;
     private object targetBNumber;
-    private bool holdNormal;
-    private bool holdTargetA;
-    private bool holdTargetB;
+    public bool holdNormal;
+    public bool holdTargetA;
+    public bool holdTargetB;
     private float fadeSpeed;
     private float timeLeft;
     private int hitA;

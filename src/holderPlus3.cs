@@ -100,13 +100,13 @@ public class holderPlus3 : MonoBehaviour
 
     private System.Object targetCNumber;
 
-    private bool holdNormal;
+    public bool holdNormal;
 
-    private bool holdTargetA;
+    public bool holdTargetA;
 
-    private bool holdTargetB;
+    public bool holdTargetB;
 
-    private bool holdTargetC;
+    public bool holdTargetC;
 
     private float fadeSpeed = 0.5f;
 
