@@ -147,7 +147,7 @@ public class roleMove : MonoBehaviour
 		bool leftShiftKey = Input.GetKey(KeyCode.LeftShift);
 		// All steering and speed input is ignored while the "option" component is visible. The
 		// alarm and the distance stop still run.
-		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(GetComponent("option"), "visible"), (object)false))
+		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(GetComponent("option"), "visible"), (object)0))
 		{
 			bool spaceKey = Input.GetKeyDown("space");
 			// Space toggles between cruising and coasting. Stopping copies the current speed into
