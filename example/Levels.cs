@@ -7,7 +7,8 @@ using UnityEngine;
 
 public static class Levels
 {
-    /// <summary>Chapter N's mission scripts on the Role, its holder and its delivery script.</summary>
+    /// <summary>Chapter N's mission scripts on the Role, its holder and its delivery script. The
+    /// ninth mission has no menu entry: level 9 is chapter 8's scenery with it, opened from the start.</summary>
     static readonly (Type[] missions, Type holder, Type delivery)[] chapters =
     {
         (null, null, null),
@@ -18,10 +19,11 @@ public static class Levels
         (new[] { typeof(missionE) }, typeof(holder), null),
         (new[] { typeof(missionF1) }, typeof(holderPlus), typeof(missionF2)),
         (new[] { typeof(missionG1) }, typeof(holderPlus), typeof(missionG2)),
-        (new[] { typeof(missionH), typeof(missionI) }, typeof(holder), null),
+        (new[] { typeof(missionH) }, typeof(holder), null),
+        (new[] { typeof(missionI) }, typeof(holder), null),
     };
 
-    static readonly Type[] scenery = { null, typeof(chapter1AI), typeof(chapter2AI), typeof(chapter3AI), typeof(chapter4AI), typeof(chapter5AI), typeof(chapter6AI), typeof(chapter7AI), typeof(chapter8AI) };
+    static readonly Type[] scenery = { null, typeof(chapter1AI), typeof(chapter2AI), typeof(chapter3AI), typeof(chapter4AI), typeof(chapter5AI), typeof(chapter6AI), typeof(chapter7AI), typeof(chapter8AI), typeof(chapter8AI) };
 
     /// <summary>Where a chapter's scenery starts, where the origin would not show what it does.</summary>
     static readonly Dictionary<string, Vector3> starts = new Dictionary<string, Vector3>
@@ -104,7 +106,7 @@ public static class Levels
         // Chapter 3's mission targets are its satellites, whose orbits stop while one is held.
         var groups = level == 3
             ? new[] { new[] { made["satellite1"] }, new[] { made["satellite2_1"] }, new[] { made["satellite2_2"] } }
-            : new[] { "A", "B", "C" }.Select((g, k) => Objs("cargo" + g, 2, i => new Vector3(6 * i - 9, 5 * k, 15))).ToArray();
+            : new[] { "A", "B", "C" }.Select((g, k) => Objs("cargo" + g, 3, i => new Vector3(6 * i - 12, 5 * k, 15))).ToArray();
         var icon = new Texture2D();
 
         Add(role, typeof(roleMove), new (string, object)[]
@@ -131,7 +133,8 @@ public static class Levels
         }
         if (delivery != null)
         {
-            var delivered = groups.Take(delivery == typeof(missionD2) ? 2 : 1).SelectMany(g => g).ToArray();
+            // The station takes the mission targets of every group its level's holder grabs, five at most.
+            var delivered = groups.Take(holderType == typeof(holderPlus3) ? 3 : holderType == typeof(holderPlus2) ? 2 : 1).SelectMany(g => g).Take(5).ToArray();
             Add(Obj("station", new Vector3(0, 0, 100)), delivery, Numbered("target", delivered).Append(("targetCounter", delivered.Length)));
         }
 

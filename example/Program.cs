@@ -13,20 +13,20 @@ public static class Program
 {
     static Vector3 mouse;
 
-    /// <summary>Sets the screen and opens the main menu.</summary>
-    public static void Start()
+    /// <summary>Sets the screen and opens a level, the main menu unless another is named.</summary>
+    public static void Start(int level = 0)
     {
         Screen.width = 1024;
         Screen.height = 768;
         mouse = new Vector3();
         Input.Set(new string[0], mouse, new bool[3], new Dictionary<string, float>());
         Scene.builder = Levels.Build;
-        Scene.Load(0);
+        Scene.Load(level);
     }
 
-    public static void Main()
+    public static void Main(string[] args)
     {
-        Start();
+        Start(args.Length > 0 ? int.Parse(args[0]) : 0);
         var shown = new Dictionary<object, string>();
         Report(shown, 0);
         string line;
