@@ -213,16 +213,16 @@ public class missionE : MonoBehaviour {
 		  	if(flag2==hit2){
 					fadeIn(missionS);
 			}
-			if(missionS.guiTexture.color.a <= 1)
+			if(missionS.guiTexture.color.a > 1)
 	    {
-	   		// Casting to int truncates, so with a per-frame deltaTime below 1 the counter only
-	   		// drops once flag2 itself changes by a whole step.
+	   		// Casting to int truncates, so one frame past full alpha drops flag2 a whole step
+	   		// and starts the fade-out.
 	   		flag2 = (int)(flag2 - 1*Time.deltaTime);    
 	    }
 	    if( flag2 <= (hit2-1)){
 				fadeOut(missionS);
 			}
-			if(missionS.guiTexture.color.a >= 0){
+			if(missionS.guiTexture.color.a < 0){
 		   		flag2 = hit2+1;
 		   		hiter2 = false;
 			}
@@ -232,14 +232,14 @@ public class missionE : MonoBehaviour {
 		  	if(flag==hit){
 					fadeIn(mission);
 			}
-			if(mission.guiTexture.color.a <= 1)
+			if(mission.guiTexture.color.a > 1)
 	    {
 	   		flag = (int)(flag - 1*Time.deltaTime);    
 	    }
 	    if( flag <= (hit-1)){
 				fadeOut(mission);
 			}
-			if(mission.guiTexture.color.a >= 0){
+			if(mission.guiTexture.color.a < 0){
 		   		flag = hit+1;
 		   		hiter = false;
 			}
@@ -293,7 +293,8 @@ public class missionE : MonoBehaviour {
        Color fadeColor = fadeTarget.guiTexture.color;
        fadeColor.a = color1;
        fadeTarget.guiTexture.color = fadeColor;
-    }else if(fadeTarget.guiTexture.color.a>1){
+    }
+    if(fadeTarget.guiTexture.color.a>1){
     	
    		timeLeft = fadeSpeed;
     }
@@ -306,14 +307,14 @@ public class missionE : MonoBehaviour {
     if(fadeTarget.guiTexture.color.a>0)
     {
     	timeLeft -= Time.deltaTime; 
-       // Alpha follows timeLeft / fadeSpeed directly, so it starts from whatever timeLeft the
-       // previous fade left behind.
+       // Alpha follows timeLeft / fadeSpeed; fadeIn refilled the timer, so it falls from 1.
        float barFade = timeLeft / fadeSpeed;
        float color2 = barFade;
        Color fadeColor = fadeTarget.guiTexture.color;
        fadeColor.a = color2;
        fadeTarget.guiTexture.color = fadeColor;
-    }else if(fadeTarget.guiTexture.color.a<0){
+    }
+    if(fadeTarget.guiTexture.color.a<0){
 				
    		timeLeft = fadeSpeed;
     }
