@@ -159,6 +159,10 @@ public class holderPlus3 : MonoBehaviour
         missionBColor.a = 0;
         missionB.guiTexture.color = missionBColor;
 
+        Color missionCColor = missionC.guiTexture.color;
+        missionCColor.a = 0;
+        missionC.guiTexture.color = missionCColor;
+
         // The grab-mode icon is looked up once by the name "hold". It is hidden at alpha 0 and
         // shown at 0.5 while grab mode is on.
         holdicon = GameObject.Find("hold");
