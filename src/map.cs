@@ -368,7 +368,7 @@ public class map : MonoBehaviour
         // icon is pinned to the edge of the map: x edges at 0 and 235, z edges at -250 and -15.
         if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "x"), UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.role, "transform"), "position"), "x")), 440)))
         {
-            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "z"), base.transform.position.z), 440)))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "z"), UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.role, "transform"), "position"), "z")), 440)))
             {
                 // Corner position where x is at or past +440 and z is at or past +440. 235 is the
                 // 250 map width minus the 15 icon width, so the icon stays inside the map.
@@ -410,7 +410,7 @@ public class map : MonoBehaviour
         }
         else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "x"), UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.role, "transform"), "position"), "x")), -500)))
         {
-            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "z"), base.transform.position.z), 440)))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "z"), UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.role, "transform"), "position"), "z")), 440)))
             {
                 Rect insetU = new Rect(0f, -15f, 15f, 15f);
                 object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
