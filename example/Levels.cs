@@ -28,10 +28,10 @@ public static class Levels
     /// <summary>Where a chapter's scenery starts, where the origin would not show what it does.</summary>
     static readonly Dictionary<string, Vector3> starts = new Dictionary<string, Vector3>
     {
-        ["5 shipB2B_1"] = new Vector3(0, 0, 400), ["5 shipB2B_2"] = new Vector3(50, 0, 400), ["5 shipB2B_3"] = new Vector3(-50, 0, 400),
+        ["5 shipB2B_1"] = new Vector3(0, 50, 400), ["5 shipB2B_2"] = new Vector3(50, 50, 400), ["5 shipB2B_3"] = new Vector3(-50, 50, 400),
         ["7 comet1"] = new Vector3(100, 50, 0), ["7 comet2"] = new Vector3(-100, -50, 0),
-        ["8 shipB2B_1"] = new Vector3(0, 0, 100), ["8 shipB2B_2"] = new Vector3(50, 0, 100), ["8 shipB2R_1"] = new Vector3(-50, 0, 100),
-        ["8 shipB2R_2"] = new Vector3(100, 0, 100), ["8 shipB2R_3"] = new Vector3(-100, 0, 100),
+        ["8 shipB2B_1"] = new Vector3(0, 0, 1000), ["8 shipB2B_2"] = new Vector3(50, 0, 1000), ["8 shipB2R_1"] = new Vector3(-50, 0, 1000),
+        ["8 shipB2R_2"] = new Vector3(100, 0, 1000), ["8 shipB2R_3"] = new Vector3(-100, 0, 1000),
     };
 
     static Dictionary<string, GameObject> made;
