@@ -118,7 +118,7 @@ public class chapter7AI : UnityEngine.MonoBehaviour
         if (!(comet2.transform.position.z <= -4000))
             comet2.transform.Translate(0, 0, -0.8f, UnityEngine.Space.World);
         if (!(comet2.transform.position.z >= -4000))
-            comet2.transform.position = new UnityEngine.Vector3(comet1.transform.position.x, comet1.transform.position.y, 4000);
+            comet2.transform.position = new UnityEngine.Vector3(comet2.transform.position.x, comet2.transform.position.y, 4000);
         System.Int32 i = 0;
         // The count of 12 must match both the flag and balloonS lists.
         while (i < 12)
