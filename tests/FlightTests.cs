@@ -101,15 +101,11 @@ public class FlightTests
         Play.Frames(1, "mouse=400,445");
         Assert.Equal(z, Z);
         Assert.Equal(0.3f, Step("mouse=400,445 left"), 4);
-        Play.Frames(1, "mouse=1000,25");
-        Play.Frames(1, "mouse=1000,25 left");
-        Play.Frames(1, "mouse=1000,25");
-        Play.Frames(1, "mouse=1000,25 left");
+        Play.Click(1000, 25);
+        Play.Click(1000, 25);
         Assert.Equal(0f, Play.Alpha("backgame"));
-        Play.Frames(1, "mouse=1000,25");
-        Play.Frames(1, "mouse=1000,25 left");
-        Play.Frames(1, "mouse=600,445");
-        Play.Frames(1, "mouse=600,445 left");
+        Play.Click(1000, 25);
+        Play.Click(600, 445);
         Assert.Equal(0, Application.loadedLevel);
     }
 
@@ -178,17 +174,13 @@ public class FlightTests
         Play.Frames(1, "mouse=830,500 left");
         Assert.Equal(new[] { 0f, 0.5f, 0f }, new[] { Play.Alpha("brief1"), Play.Alpha("brief2"), Play.Alpha("brief3") });
         Assert.Equal(0.5f, Play.Alpha("briefPre"));
-        Play.Frames(1, "mouse=830,500");
-        Play.Frames(1, "mouse=830,500 left");
+        Play.Click(830, 500);
         Assert.Equal(0f, Play.Alpha("briefNext"));
-        Play.Frames(1, "mouse=195,500");
-        Play.Frames(1, "mouse=195,500 left");
+        Play.Click(195, 500);
         Assert.Equal(0.5f, Play.Alpha("brief2"));
-        Play.Frames(1, "mouse=790,630");
-        Play.Frames(1, "mouse=790,630 left");
+        Play.Click(790, 630);
         Assert.Equal(new[] { 0f, 0f, 0f, 0f }, new[] { Play.Alpha("brief2"), Play.Alpha("briefClose"), Play.Alpha("briefNext"), Play.Alpha("briefPre") });
-        Play.Frames(1, "mouse=960,25");
-        Play.Frames(1, "mouse=960,25 left");
+        Play.Click(960, 25);
         Assert.Equal(new[] { 0.5f, 0f, 0.5f }, new[] { Play.Alpha("brief1"), Play.Alpha("brief2"), Play.Alpha("briefNext") });
     }
 

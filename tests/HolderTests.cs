@@ -43,8 +43,8 @@ public class HolderTests
         float top = 0;
         for (int i = 0; i < 30; i++) { Play.Frames(1); top = System.Math.Max(top, Play.Alpha(notice)); }
         Assert.True(top > 0.9f);
-        Assert.Equal(new Vector3(0, 0, 4), Play.Obj(target).transform.localPosition, new Near());
-        Assert.Equal(90f, Play.Obj(target).transform.localEulerAngles.z, 2);
+        Assert.Equal(new Vector3(0, 0, 4), Play.At(target), new Near());
+        Assert.Equal(90f, Play.Obj(target).transform.eulerAngles.z, 2);
         Play.Frames(40);
         Assert.True(Play.Alpha(notice) < 0);
         Play.Frames(1, "h");

@@ -26,8 +26,7 @@ public class MenuTests
     public void EachEntryOpensItsOwnChapterFromItsOwnBand(int level, int x, int y)
     {
         Play.Menu();
-        Play.Frames(1, $"mouse={x},{y}");
-        Play.Frames(1, $"mouse={x},{y} left");
+        Play.Click(x, y);
         Assert.Equal(level, Application.loadedLevel);
     }
 
@@ -48,8 +47,7 @@ public class MenuTests
         Play.Menu();
         Play.Frames(1, "mouse=924,50 left");
         Assert.Equal(1, Play.Field("guide", "dialogue2", "visible"));
-        Play.Frames(1, "mouse=250,390");
-        Play.Frames(1, "mouse=250,390 left");
+        Play.Click(250, 390);
         Assert.Equal(0, Application.loadedLevel);
     }
 
@@ -67,28 +65,23 @@ public class MenuTests
         Assert.Equal(0f, Play.Alpha("guidePre"));
         for (int page = 2; page <= 5; page++)
         {
-            Play.Frames(1, "mouse=830,500");
-            Play.Frames(1, "mouse=830,500 left");
+            Play.Click(830, 500);
             Assert.Equal(0.5f, Play.Alpha("guidePage" + page));
             Assert.Equal(0f, Play.Alpha("guidePage" + (page - 1)));
         }
         Assert.Equal(0f, Play.Alpha("guideNext"));
         Assert.Equal(0.5f, Play.Alpha("guidePre"));
-        Play.Frames(1, "mouse=195,500");
-        Play.Frames(1, "mouse=195,500 left");
+        Play.Click(195, 500);
         Assert.Equal(0.5f, Play.Alpha("guidePage4"));
         Assert.Equal(0.5f, Play.Alpha("guideNext"));
-        Play.Frames(1, "mouse=790,630");
-        Play.Frames(1, "mouse=790,630 left");
+        Play.Click(790, 630);
         Assert.Equal(0, Play.Field("guide", "dialogue2", "visible"));
         Assert.Equal(0f, Play.Alpha("guidePage4"));
         Assert.Equal(0f, Play.Alpha("guideClose"));
-        Play.Frames(1, "mouse=924,50");
-        Play.Frames(1, "mouse=924,50 left");
+        Play.Click(924, 50);
         Assert.Equal(0.5f, Play.Alpha("guidePage1"));
         Assert.Equal(0f, Play.Alpha("guidePre"));
-        Play.Frames(1, "mouse=924,50");
-        Play.Frames(1, "mouse=924,50 left");
+        Play.Click(924, 50);
         Assert.Equal(0f, Play.Alpha("guidePage1"));
         Assert.Equal(0f, Play.Alpha("guideNext"));
     }

@@ -20,6 +20,13 @@ static class Play
         for (int i = 0; i < count; i++) Program.Step(line);
     }
 
+    /// <summary>Moves the mouse to a point, then presses the left button there.</summary>
+    public static void Click(int x, int y)
+    {
+        Frames(1, $"mouse={x},{y}");
+        Frames(1, $"mouse={x},{y} left");
+    }
+
     public static GameObject Obj(string name) => GameObject.Find(name);
     public static float Alpha(string name) => GameObject.Find(name).guiTexture.color.a;
     public static string Text(string name) => GameObject.Find(name).guiText.text;

@@ -122,8 +122,8 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles => rotation.EulerAngles;
-        public Vector3 localPosition { get => localPos; set => localPos = value; }
-        public Vector3 localEulerAngles { get => localRot.EulerAngles; set => localRot = Quaternion.Euler(value.x, value.y, value.z); }
+        public Vector3 localPosition { set => localPos = value; }
+        public Vector3 localEulerAngles { set => localRot = Quaternion.Euler(value.x, value.y, value.z); }
 
         /// <summary>Re-parents and keeps the world pose.</summary>
         public Transform parent
