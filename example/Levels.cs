@@ -7,20 +7,20 @@ using UnityEngine;
 
 public static class Levels
 {
-    /// <summary>Chapter N's mission scripts on the Role, its holder and its delivery script. The
+    /// <summary>Chapter N's mission script on the Role, its holder and its delivery script. The
     /// ninth mission has no menu entry: level 9 is chapter 8's scenery with it, opened from the start.</summary>
-    static readonly (Type[] missions, Type holder, Type delivery)[] chapters =
+    static readonly (Type mission, Type holder, Type delivery)[] chapters =
     {
         (null, null, null),
-        (new[] { typeof(missionA) }, typeof(holder), null),
-        (new[] { typeof(missionB1) }, typeof(holderPlus), typeof(missionB2)),
-        (new[] { typeof(missionC1) }, typeof(holderPlus3), typeof(missionC2)),
-        (new[] { typeof(missionD1) }, typeof(holderPlus2), typeof(missionD2)),
-        (new[] { typeof(missionE) }, typeof(holder), null),
-        (new[] { typeof(missionF1) }, typeof(holderPlus), typeof(missionF2)),
-        (new[] { typeof(missionG1) }, typeof(holderPlus), typeof(missionG2)),
-        (new[] { typeof(missionH) }, typeof(holder), null),
-        (new[] { typeof(missionI) }, typeof(holder), null),
+        (typeof(missionA), typeof(holder), null),
+        (typeof(missionB1), typeof(holderPlus), typeof(missionB2)),
+        (typeof(missionC1), typeof(holderPlus3), typeof(missionC2)),
+        (typeof(missionD1), typeof(holderPlus2), typeof(missionD2)),
+        (typeof(missionE), typeof(holder), null),
+        (typeof(missionF1), typeof(holderPlus), typeof(missionF2)),
+        (typeof(missionG1), typeof(holderPlus), typeof(missionG2)),
+        (typeof(missionH), typeof(holder), null),
+        (typeof(missionI), typeof(holder), null),
     };
 
     static readonly Type[] scenery = { null, typeof(chapter1AI), typeof(chapter2AI), typeof(chapter3AI), typeof(chapter4AI), typeof(chapter5AI), typeof(chapter6AI), typeof(chapter7AI), typeof(chapter8AI), typeof(chapter8AI) };
@@ -115,22 +115,19 @@ public static class Levels
             ("spark1", sparks[0]), ("spark2", sparks[1]), ("spark3", sparks[2]), ("sparkNumber", 3),
         });
         role.AddComponent<option>();
-        var (missions, holderType, delivery) = chapters[level];
+        var (mission, holderType, delivery) = chapters[level];
         Add(role, holderType, Numbered("target", cargo).Concat(Numbered("targetA", groups[0])).Concat(Numbered("targetB", groups[1])).Concat(Numbered("targetC", groups[2]))
             .Concat(new (string, object)[]
             {
                 ("targetHolder", 2), ("targetAHolder", groups[0].Length), ("targetBHolder", groups[1].Length), ("targetCHolder", groups[2].Length),
                 ("missionA", made["noticeA"]), ("missionB", made["noticeB"]), ("missionC", made["noticeC"]),
             }));
-        foreach (var mission in missions)
+        var talk = mission.GetFields().First(f => f.Name.StartsWith("talk") && f.Name != "talk0").Name;
+        Add(role, mission, Numbered("target", targets).Concat(Numbered("targetS", special)).Concat(Numbered("ship", ships)).Concat(new (string, object)[]
         {
-            var talk = mission.GetFields().First(f => f.Name.StartsWith("talk") && f.Name != "talk0").Name;
-            Add(role, mission, Numbered("target", targets).Concat(Numbered("targetS", special)).Concat(Numbered("ship", ships)).Concat(new (string, object)[]
-            {
-                ("targetCounter", 3), ("targetAll", 3), ("targetSCounter", 1), ("shipCounter", 2), ("mission", made["mission"]), ("missionS", made["missionS"]),
-                ("talk0", made["talk0"]), (talk, Hud(talk)), ("mapIcon", icon),
-            }));
-        }
+            ("targetCounter", 3), ("targetAll", 3), ("targetSCounter", 1), ("shipCounter", 2), ("mission", made["mission"]), ("missionS", made["missionS"]),
+            ("talk0", made["talk0"]), (talk, Hud(talk)), ("mapIcon", icon),
+        }));
         if (delivery != null)
         {
             // The station takes the mission targets of every group its level's holder grabs, five at most.
@@ -151,7 +148,7 @@ public static class Levels
         Add(Obj("briefing"), typeof(dialogue), Numbered("dialogue", brief).Concat(new (string, object)[]
             { ("dialogueCounter", 3), ("close", Hud("briefClose").guiTexture), ("next", Hud("briefNext").guiTexture), ("pre", Hud("briefPre").guiTexture) }));
         Text("tip").AddComponent<fadeText>();
-        Add(Obj("back"), typeof(loader0), new (string, object)[0]);
+        Obj("back").AddComponent<loader0>();
         Add(Obj("scenery"), ai, sceneryFields);
     }
 }
