@@ -34,6 +34,13 @@ public static class Levels
         ["8 shipB2R_2"] = new Vector3(100, 0, 1000), ["8 shipB2R_3"] = new Vector3(-100, 0, 1000),
     };
 
+    /// <summary>The start heading, a turn about y, of patrols that move along their own x axis and
+    /// first head for their lower limit (180) or patrol in z (-90: their x along world +z).</summary>
+    static readonly Dictionary<string, float> headings = new Dictionary<string, float>
+    {
+        ["1 robet5R_4"] = 180, ["2 robet5R_2"] = 180, ["2 robet5R_3"] = 180, ["2 robet5R_1"] = -90,
+    };
+
     static Dictionary<string, GameObject> made;
 
     public static void Build(int level)
@@ -92,6 +99,7 @@ public static class Levels
         var ai = scenery[level];
         var sceneryFields = ai.GetFields().Where(f => f.FieldType == typeof(GameObject))
             .Select(f => (f.Name, (object)Obj(f.Name, starts.TryGetValue(level + " " + f.Name, out var at) ? at : default))).ToList();
+        foreach (var f in ai.GetFields()) if (headings.TryGetValue(level + " " + f.Name, out var yaw)) made[f.Name].transform.Rotate(0, yaw, 0);
         sceneryFields.Add(("selfRollCounnter", 2));
 
         var mothership = Obj("mothership", new Vector3(0, 0, -20));

@@ -17,6 +17,11 @@ public class SceneryTests
         Play.Frames(3);
         Assert.Equal(44.98f - 0.18f, T("robet5B").position.x, 3);
         Play.Frames(2500);
+        // robet5R_4 heads for its lower limit first: down to -40, turned, and half way back up.
+        Assert.Equal((0f, 20.24f), (T("robet5R_4").eulerAngles.y, T("robet5R_4").position.x), new NearPair());
+        T("robet5R_4").position = new Vector3(39.98f, 0, 0);
+        Play.Frames(3);
+        Assert.Equal((180f, 39.98f - 0.04f), (T("robet5R_4").eulerAngles.y, T("robet5R_4").position.x), new NearPair());
         Assert.Equal(-44f, T("robet5R_1").position.z, 0);
         Assert.Equal(-22f, T("robet5R_1").position.y, 0);
         Assert.NotEqual(0f, T("selfRoll2").eulerAngles.x);
@@ -37,6 +42,20 @@ public class SceneryTests
         Assert.Equal(1, Count("Little(Clone)"));
         Play.Frames(800);
         Assert.Equal(44f, Scene.all.Single(o => o.name == "Little(Clone)").transform.position.x);
+    }
+
+    [Fact]
+    public void Chapter2ZPatrolTurnsAtBothItsLimits()
+    {
+        Play.Chapter(2);
+        Play.Frames(100);
+        Assert.Equal(new Vector3(0, 0, 5.05f), T("robet5R_1").position, new Near());
+        T("robet5R_1").position = new Vector3(0, 0, 399.98f);
+        Play.Frames(3);
+        Assert.Equal(new Vector3(0, 0, 399.98f - 0.1f), T("robet5R_1").position, new Near());
+        T("robet5R_1").position = new Vector3(0, 0, 180.02f);
+        Play.Frames(3);
+        Assert.Equal(new Vector3(0, 0, 180.02f + 0.05f), T("robet5R_1").position, new Near());
     }
 
     [Fact]
