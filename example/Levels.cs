@@ -89,8 +89,7 @@ public static class Levels
     static void Chapter(int level)
     {
         foreach (var name in new[] { "hold", "alarm", "speed1", "speed2", "speed3", "speed4", "speed5", "pause", "backmenu", "backgame", "camera1", "camera2", "camera3", "over", "backmenu2",
-                                     "mapIcon1u", "mapIcon1b", "mapIcon2u", "mapIcon2b", "mapIcon3u", "mapIcon3b", "pointer", "pointerX", "pointerX2",
-                                     "mission", "missionS", "noticeA", "noticeB", "noticeC", "talk0" })
+                                     "mapIcon1u", "mapIcon1b", "mapIcon2u", "mapIcon2b", "mapIcon3u", "mapIcon3b", "pointer", "pointerX", "pointerX2", "talk0" })
             Hud(name);
         foreach (var name in new[] { "counter", "targetCounter", "targetSCounter", "timeCounter", "pointerText" })
             Text(name);
@@ -124,16 +123,20 @@ public static class Levels
         });
         role.AddComponent<option>();
         var (mission, holderType, delivery) = chapters[level];
+        // A notice is built only where a script of the level takes it and fades it.
+        GameObject Notice(Type script, string field, string name) => script.GetField(field) != null ? Hud(name) : null;
         Add(role, holderType, Numbered("target", cargo).Concat(Numbered("targetA", groups[0])).Concat(Numbered("targetB", groups[1])).Concat(Numbered("targetC", groups[2]))
             .Concat(new (string, object)[]
             {
                 ("targetHolder", 2), ("targetAHolder", groups[0].Length), ("targetBHolder", groups[1].Length), ("targetCHolder", groups[2].Length),
-                ("missionA", made["noticeA"]), ("missionB", made["noticeB"]), ("missionC", made["noticeC"]),
+                ("missionA", Notice(holderType, "missionA", "noticeA")), ("missionB", Notice(holderType, "missionB", "noticeB")),
+                ("missionC", Notice(holderType, "missionC", "noticeC")),
             }));
         var talk = mission.GetFields().First(f => f.Name.StartsWith("talk") && f.Name != "talk0").Name;
         Add(role, mission, Numbered("target", targets).Concat(Numbered("targetS", special)).Concat(Numbered("ship", ships)).Concat(new (string, object)[]
         {
-            ("targetCounter", 3), ("targetAll", 3), ("targetSCounter", 1), ("shipCounter", 2), ("mission", made["mission"]), ("missionS", made["missionS"]),
+            ("targetCounter", 3), ("targetAll", 3), ("targetSCounter", 1), ("shipCounter", 2), ("mission", Notice(mission, "mission", "mission")),
+            ("missionS", Notice(mission, "missionS", "missionS")),
             ("talk0", made["talk0"]), (talk, Hud(talk)), ("mapIcon", icon),
         }));
         if (delivery != null)

@@ -48,6 +48,17 @@ public class MissionTests
         Assert.Equal(0, Application.loadedLevel);
     }
 
+    [Fact]
+    public void EveryNoticeALevelShowsIsOneItsScriptsHide()
+    {
+        for (int level = 1; level <= 9; level++)
+        {
+            Play.Chapter(level);
+            foreach (var name in new[] { "noticeA", "noticeB", "noticeC", "mission", "missionS" })
+                Assert.True(Play.Obj(name) == null || Play.Alpha(name) != 0.5f, $"{name} on level {level}");
+        }
+    }
+
     [Theory]
     [InlineData(1)]
     [InlineData(5)]
