@@ -61,11 +61,11 @@ public class option : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Input.GetMouseButtonDown(0) && visible == 0)
+		if ((Input.GetMouseButtonDown(0) || Input.GetKeyDown(KeyCode.Escape)) && visible == 0)
 		{
 			// Mouse coordinates start at the bottom-left corner. This is a 50 px wide strip at the
 			// right edge, 10 to 40 px above the bottom. With a screen width of 800, x must be
-			// between 750 and 800.
+			// between 750 and 800. Escape opens the overlays too, with or without a click.
 			if ((Input.mousePosition.x > (float)checked(Screen.width - 50) && Input.mousePosition.x < (float)Screen.width && Input.mousePosition.y > 10f && Input.mousePosition.y < 40f) || Input.GetKeyDown(KeyCode.Escape))
 			{
 				// Alpha 0.5 shows the overlays half-transparent.

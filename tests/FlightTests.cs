@@ -85,6 +85,11 @@ public class FlightTests
     {
         Play.Chapter(1);
         Assert.Equal(0f, Play.Alpha("pause"));
+        Play.Frames(1, "escape");
+        Assert.Equal(0.5f, Play.Alpha("pause"));
+        Play.Frames(1, "mouse=400,445 left");
+        Assert.Equal(0f, Play.Alpha("pause"));
+        Play.Frames(1);
         Play.Frames(1, "mouse=1000,25 left");
         Assert.Equal(0.5f, Play.Alpha("pause"));
         Play.Frames(1, "space");
