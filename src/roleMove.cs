@@ -150,14 +150,15 @@ public class roleMove : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(GetComponent("option"), "visible"), (object)0))
 		{
 			bool spaceKey = Input.GetKeyDown("space");
-			// Space toggles between cruising and coasting. Stopping copies the current speed into
-			// j so the coast starts from it; starting resets the ramp counter i to zero.
+			// Space toggles between cruising and coasting. Stopping copies the current speed, i while
+			// it is still ramping up, into j so the coast starts from it; starting resets the ramp
+			// counter i to zero.
 			if (spaceKey == isTrue)
 			{
 				if (moveFlag)
 				{
 					moveFlag = false;
-					j = speed;
+					j = i < speed ? i : speed;
 				}
 				else
 				{

@@ -28,6 +28,10 @@ public class FlightTests
         Assert.Equal(0.297f, Step(), 3);
         Play.Frames(200);
         Assert.Equal(0f, Step(), 4);
+        Play.Frames(1, "space");
+        Play.Frames(10);
+        Play.Frames(1, "space");
+        Assert.Equal(0.03f, Step(), 3);
     }
 
     [Fact]
