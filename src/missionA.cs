@@ -492,8 +492,8 @@ public class missionA : MonoBehaviour
 
         }
 
-        // Ships only count once every regular target is hit; ships are not destroyed, so each new
-        // collision with the same ship adds another hit.
+        // Ships only count once every regular target is hit; ships are not destroyed, so a ship
+        // that counted is cleared from shipC and does not count again.
         if (this.hit == this.targetCounter)
         {
             for (int i = 0; i < this.shipCounter; i++)
@@ -501,7 +501,10 @@ public class missionA : MonoBehaviour
                 if (i < this.shipCounter
                     && RuntimeServices.ToBool(RuntimeServices.GetSlice(this, "shipC", new object[] { i }))
                     && RuntimeServices.EqualityOperator(collision.gameObject, RuntimeServices.GetSlice(this, "shipC", new object[] { i })))
+                {
                     this.hit3 = this.hit3 + 1;
+                    RuntimeServices.SetSlice(this, "shipC", new object[] { i, null });
+                }
             }
 
         }

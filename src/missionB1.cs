@@ -158,8 +158,8 @@ public class missionB1 : MonoBehaviour {
 	
 		if (hitSuccess == targetCounter + 1) { 
 			for (var i = 0; i < shipCounter; i++) {
-				// Ships are counted only after the target total has passed targetCounter.
-				if (i < shipCounter && shipC[i] && collision.gameObject == shipC[i]) hit3++;
+				// Ships are counted only after the target total has passed targetCounter, each once.
+				if (i < shipCounter && shipC[i] && collision.gameObject == shipC[i]) { hit3++; shipC[i] = null; }
 			}
 		}
 	}

@@ -206,6 +206,7 @@ public class missionC1 : MonoBehaviour {
 			for(var j=0;j<shipCounter;j++){
 				if(j < shipCounter && shipC[j] && collision.gameObject==shipC[j]){
 					hit3 += 1;
+					shipC[j] = null;
 				}
 			}
 		}

@@ -281,7 +281,10 @@ public	Texture2D	mapIcon;
         	if(i<shipCounter)
 			if(shipC[i])
 	    		if(collision.gameObject==shipC[i])			    			
+				{
 					hit3+=1;	
+					shipC[i]=null;
+				}
 			}
 		}
 

@@ -268,12 +268,14 @@ public class missionE : MonoBehaviour {
 	    }
     }
    
-   // Ships only count after every regular target is hit; touching the same ship again adds to hit3
-   // again, so repeated touches of one ship can reach shipCounter.
+   // Ships only count after every regular target is hit; a ship that counted is cleared from shipC,
+   // so touching it again adds nothing.
    if (hit==targetCounter){
     	for (int f=0; f < shipCounter; f++){
-    		if(f<shipCounter && shipC[f] != null && collision.gameObject==shipC[f])
+    		if(f<shipCounter && shipC[f] != null && collision.gameObject==shipC[f]){
 	      hit3 +=1;
+	      shipC[f] = null;
+	    }
 	    }
     }
 	}

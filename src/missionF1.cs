@@ -480,6 +480,7 @@ public class missionF1 : MonoBehaviour
 			if (num3 < shipCounter && RuntimeServices.ToBool(RuntimeServices.GetSlice(this, "shipC", new object[1] { num3 })) && RuntimeServices.EqualityOperator(collision.gameObject, RuntimeServices.GetSlice(this, "shipC", new object[1] { num3 })))
 			{
 				hit3 = checked(hit3 + 1);
+				RuntimeServices.SetSlice(this, "shipC", new object[2] { num3, null });
 			}
 		}
 	}

@@ -285,11 +285,12 @@ public class missionG1 : MonoBehaviour
 			// shipCounter above 5 indexes past the array.
 			for(int message = 0; message < this.shipCounter; message = message + 1)
 			{
-				// A null slot is skipped by the ToBool test. Each contact with a listed ship adds
-				// one, so touching the same ship again counts again.
+				// A null slot is skipped by the ToBool test. A ship that counted is cleared from
+				// shipC, so touching the same ship again adds nothing.
 				if(message < this.shipCounter && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[]{message})) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[]{message})))
 				{
 					this.hit3 = this.hit3 + 1;
+					Boo.Lang.Runtime.RuntimeServices.SetSlice(this, "shipC", new object[]{message, null});
 				}
 			}
 		}

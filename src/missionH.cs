@@ -240,12 +240,13 @@ public class missionH : MonoBehaviour {
 				hiter2 = true;
 			}
 		}
-		// Ships count only after every required target is hit. Ships are not destroyed, so
-		// repeated collisions with the same ship keep adding to hit3.
+		// Ships count only after every required target is hit. Ships are not destroyed; a ship
+		// that counted is cleared from shipC, so it counts once.
 		if((hit == targetCounter)){
 			for(int i = 0; i < shipCounter; i++){
 				if(Boo.Lang.Runtime.RuntimeServices.ToBool(shipC[i]) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, shipC[i])){
 					hit3++;
+					shipC[i] = null;
 				}
 			}
 		}

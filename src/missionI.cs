@@ -233,13 +233,16 @@ public class missionI : UnityEngine.MonoBehaviour {
 			hit = checked(hit + 1);
 			hiter = true;
 		}
-		// Ship contacts count only after all required targets are hit. Each contact with a listed
-		// ship adds one, so touching the same ship again also counts.
+		// Ship contacts count only after all required targets are hit. Each listed ship counts
+		// once; it is then cleared from shipC.
 		if (hit >= targetCounter) {
 			index = 0;
 			// Only the first shipCounter entries of shipC are checked, so shipCounter must not
 			// exceed 5.
-			for (; index < shipCounter; index = checked(index + 1)) if (index < shipCounter && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[] {index})) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[] {index}))) hit3 = checked(hit3 + 1);
+			for (; index < shipCounter; index = checked(index + 1)) if (index < shipCounter && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[] {index})) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "shipC", new object[] {index}))) {
+				hit3 = checked(hit3 + 1);
+				Boo.Lang.Runtime.RuntimeServices.SetSlice(this, "shipC", new object[] {index, null});
+			}
 		}
 	}
 	/// <summary>

@@ -16,15 +16,15 @@ public class MissionTests
 
     public static TheoryData<int, string, string> Playthroughs => new TheoryData<int, string, string>
     {
-        { 1, "missionA", Targets + "|" + Ships },
-        { 2, "missionB1", Targets + "|" + Deliver("cargoA1") + "|" + Ships },
-        { 3, "missionC1", Deliver("satellite1", "satellite2_1", "satellite2_2") + "|" + Ships },
-        { 4, "missionD1", Targets + "|" + Deliver("cargoA1", "cargoB1") + "|" + Ships },
-        { 5, "missionE", Targets + "|" + Ships },
-        { 6, "missionF1", Targets + "|" + Deliver("cargoA1") + "|" + Ships },
-        { 7, "missionG1", Deliver("cargoA1", "cargoA2", "cargoA3") + "|" + Ships },
-        { 8, "missionH", Targets + "|" + Ships },
-        { 9, "missionI", Targets + "|" + Ships },
+        { 1, "missionA", Targets },
+        { 2, "missionB1", Targets + "|" + Deliver("cargoA1") },
+        { 3, "missionC1", Deliver("satellite1", "satellite2_1", "satellite2_2") },
+        { 4, "missionD1", Targets + "|" + Deliver("cargoA1", "cargoB1") },
+        { 5, "missionE", Targets },
+        { 6, "missionF1", Targets + "|" + Deliver("cargoA1") },
+        { 7, "missionG1", Deliver("cargoA1", "cargoA2", "cargoA3") },
+        { 8, "missionH", Targets },
+        { 9, "missionI", Targets },
     };
 
     [Theory]
@@ -33,7 +33,9 @@ public class MissionTests
     {
         Play.Chapter(level);
         Play.Frames(60);
-        Run(steps);
+        Run(steps + "|contact=Role,ship1|contact=Role,ship1");
+        Assert.Equal(0f, Play.Alpha("over"));
+        Run("contact=Role,ship2");
         Play.Frames(1);
         Assert.True((bool)Play.Field("Role", mission, "gameOver"));
         Assert.Equal(0.5f, Play.Alpha("over"));
