@@ -47,11 +47,10 @@ public class fadeText : MonoBehaviour
         {
             if (this.guiText.material.color.a < 1)
             {
-                this.timeLeft -= Time.deltaTime;
+                this.timeLeft = (1 - this.guiText.material.color.a) * this.fadeSpeed - Time.deltaTime;
                 // timeLeft counts down from fadeSpeed, so the ratio falls from 1 to 0. With
-                // fadeSpeed 0.5, the ratio is 0.5 after 0.25 s. timeLeft resets only when alpha
-                // reaches its limit, so changing direction mid-fade carries the remaining time
-                // over.
+                // fadeSpeed 0.5, the ratio is 0.5 after 0.25 s. timeLeft is taken from the current
+                // alpha, so changing direction mid-fade goes on from where the alpha stands.
                 alpha = this.timeLeft / this.fadeSpeed;
                 Color tempColor = this.guiText.material.color;
                 tempColor.a = 1 - alpha;
@@ -66,7 +65,7 @@ public class fadeText : MonoBehaviour
         {
             if (this.guiText.material.color.a > 0)
             {
-                this.timeLeft -= Time.deltaTime;
+                this.timeLeft = this.guiText.material.color.a * this.fadeSpeed - Time.deltaTime;
                 alpha = this.timeLeft / this.fadeSpeed;
                 Color tempColor_1 = this.guiText.material.color;
                 tempColor_1.a = alpha;
