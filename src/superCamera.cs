@@ -1,6 +1,6 @@
 using System;
 using Boo.Lang.Runtime;
-using UI = UnityEngine;
+using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
@@ -8,9 +8,9 @@ using UnityScript.Lang;
 /// icon's alpha to 0.5 and the other two icons to 0.
 /// </summary>
 [Serializable]
-public class superCamera : UI.MonoBehaviour
+public class superCamera : MonoBehaviour
 {
-	public UI.Transform target;
+	public Transform target;
 	private float distance2;
 	private float xSpeed;
 	private float ySpeed;
@@ -40,9 +40,9 @@ public class superCamera : UI.MonoBehaviour
 
 	public virtual void Start()
 	{
-		camera1 = UI.GameObject.Find("camera1");
-		camera2 = UI.GameObject.Find("camera2");
-		camera3 = UI.GameObject.Find("camera3");
+		camera1 = GameObject.Find("camera1");
+		camera2 = GameObject.Find("camera2");
+		camera3 = GameObject.Find("camera3");
 		// Icons camera2 and camera3 start hidden, to match the starting mode 0.
 		int num = 0;
 		object guiTexture = UnityRuntimeServices.GetProperty(camera2, "guiTexture");
@@ -68,7 +68,7 @@ public class superCamera : UI.MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		if (UI.Input.GetKeyDown(UI.KeyCode.Tab))
+		if (Input.GetKeyDown(KeyCode.Tab))
 		{
 			// Tab cycles the modes 0, 1, 2 and then back to 0; any other value of vision moves
 			// nothing.
@@ -100,17 +100,17 @@ public class superCamera : UI.MonoBehaviour
 		float num2 = transform.eulerAngles.y;
 		// Each call moves the angle a fraction of the way to the target's angle along the shortest
 		// arc; with fixedDeltaTime 0.02 the fraction is 0.032.
-		num2 = UI.Mathf.LerpAngle(num2, num, UI.Time.fixedDeltaTime * 1.6f);   //LerpAngle==插值处理
+		num2 = Mathf.LerpAngle(num2, num, Time.fixedDeltaTime * 1.6f);   //LerpAngle==插值处理
 		float num3 = target.eulerAngles.x;
 		float num4 = transform.eulerAngles.x;
-		num4 = UI.Mathf.LerpAngle(num4, num3, UI.Time.fixedDeltaTime * 1.6f);
+		num4 = Mathf.LerpAngle(num4, num3, Time.fixedDeltaTime * 1.6f);
 		float num5 = target.eulerAngles.z;
 		float num6 = transform.eulerAngles.z;
-		num6 = UI.Mathf.LerpAngle(num6, num5, UI.Time.fixedDeltaTime * 1.6f);
-		UI.Quaternion rotation = UI.Quaternion.Euler(num4, num2, num6);
+		num6 = Mathf.LerpAngle(num6, num5, Time.fixedDeltaTime * 1.6f);
+		Quaternion rotation = Quaternion.Euler(num4, num2, num6);
 		// The offset is in the target's rotated frame: 2 units up and 8 behind, so the camera
 		// tilts and rolls with the target.
-		UI.Vector3 position = rotation * new UI.Vector3(0f, 2f, -8f) + target.position;
+		Vector3 position = rotation * new Vector3(0f, 2f, -8f) + target.position;
 		transform.rotation = rotation;
 		transform.position = position;   // 设置摄像位置（相对于玩家）
 		// Mode 0 marks icon camera1 and hides the other two.
@@ -149,16 +149,16 @@ public class superCamera : UI.MonoBehaviour
 		float num2 = target.position.y + height;
 		float num3 = transform.eulerAngles.y;
 		float num4 = transform.position.y;
-		num3 = UI.Mathf.LerpAngle(num3, num, UI.Time.fixedDeltaTime * 1.6f);
+		num3 = Mathf.LerpAngle(num3, num, Time.fixedDeltaTime * 1.6f);
 		// Only the height is eased, toward 5 units above the target; the horizontal position
 		// follows the eased yaw.
-		num4 = UI.Mathf.Lerp(num4, num2, UI.Time.fixedDeltaTime * 1.6f);
-		UI.Quaternion rotation = UI.Quaternion.Euler(0f, num3, 0f);
+		num4 = Mathf.Lerp(num4, num2, Time.fixedDeltaTime * 1.6f);
+		Quaternion rotation = Quaternion.Euler(0f, num3, 0f);
 		// Places the camera distance2 (12) units behind the target on the horizontal plane. Its y
 		// is then replaced by the eased height, and LookAt must come after that so the camera aims
 		// from its final position.
-		transform.position = target.position - rotation * new UI.Vector3(0f, 0f, distance2);
-		UI.Vector3 position = transform.position;
+		transform.position = target.position - rotation * new Vector3(0f, 0f, distance2);
+		Vector3 position = transform.position;
 		position.y = num4;
 		transform.position = position;
 		transform.LookAt(target);
@@ -194,17 +194,17 @@ public class superCamera : UI.MonoBehaviour
 
 	public virtual void cameraRoll()
 	{
-		UI.Vector3 eulerAngles = transform.eulerAngles;
+		Vector3 eulerAngles = transform.eulerAngles;
 		// Yaw and pitch are read back from the transform each frame, so entering this mode keeps
 		// the view the previous mode left.
 		x = eulerAngles.y;
 		y = eulerAngles.x;
-		if (UI.Input.GetMouseButton(1))
+		if (Input.GetMouseButton(1))
 		{
 			// The mouse only turns the view while the right button is held; an axis value of 1
 			// turns 250 * 0.02 = 5 degrees.
-			x += UI.Input.GetAxis("Mouse X") * xSpeed * 0.02f;
-			y -= UI.Input.GetAxis("Mouse Y") * ySpeed * 0.02f;
+			x += Input.GetAxis("Mouse X") * xSpeed * 0.02f;
+			y -= Input.GetAxis("Mouse Y") * ySpeed * 0.02f;
 			// A single wrap of 360 keeps each angle within -360..360 for moves smaller than a full
 			// turn per frame.
 			if (x < -360f)
@@ -226,12 +226,12 @@ public class superCamera : UI.MonoBehaviour
 		}
 		// A wheel step of 0.1 changes distance by 10 units; the clamp keeps it between 10 and 300,
 		// and zoom works whether or not a button is held.
-		distance -= UI.Input.GetAxis("Mouse ScrollWheel") * wheelSpeed;
-		distance = UI.Mathf.Clamp(distance, minDistance, maxDistance);
-		UI.Quaternion rotation = UI.Quaternion.Euler(y, x, 0f);
+		distance -= Input.GetAxis("Mouse ScrollWheel") * wheelSpeed;
+		distance = Mathf.Clamp(distance, minDistance, maxDistance);
+		Quaternion rotation = Quaternion.Euler(y, x, 0f);
 		// The camera sits distance units behind the target along its own forward axis, so it
 		// always faces the target.
-		UI.Vector3 position = rotation * new UI.Vector3(0f, 0f, -distance) + target.position;
+		Vector3 position = rotation * new Vector3(0f, 0f, -distance) + target.position;
 		transform.rotation = rotation;
 		transform.position = position;
 		int num = 0;
