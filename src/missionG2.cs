@@ -34,20 +34,20 @@ public class missionG2 : MonoBehaviour
 	//孤立参照（宇宙船）での衝突判定の記述
 	public virtual void  OnCollisionEnter ( Collision collision   )
 	{
-		for(int message = 0; message < this.targetCounter; message = message + 1)
+		for(int i = 0; i < this.targetCounter; i = i + 1)
 		{
 			// A slot that is null or already destroyed fails the ToBool test, so a destroyed
 			// target cannot be counted twice.
-			if(Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{message})) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{message})))
+			if(Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{i})) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(collision.gameObject, Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{i})))
 			{
-				object T_21 = Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{message});
-				if(!(T_21 is Object))
+				object hitTarget = Boo.Lang.Runtime.RuntimeServices.GetSlice(this, "targetS", new object[]{i});
+				if(!(hitTarget is Object))
 				{
-					T_21 = Boo.Lang.Runtime.RuntimeServices.Coerce(T_21, typeof(Object));
+					hitTarget = Boo.Lang.Runtime.RuntimeServices.Coerce(hitTarget, typeof(Object));
 				}
 				// The matched target is destroyed before the score is raised; the Destroy itself
 				// happens at the end of the frame.
-				Object.Destroy((Object)T_21);
+				Object.Destroy((Object)hitTarget);
 				
 				// This raises hitSuccess on the "Role" object's missionG1, which is what drives
 				// its target counter and its ship phase.
