@@ -130,15 +130,15 @@ public class missionA : MonoBehaviour
 
     private bool gameOver;
 
-    private object a;
+    private object timeText;
 
-    private object b;
+    private object startTime;
 
-    private int x;
+    private int minutes;
 
-    private int y;
+    private int seconds;
 
-    private int z;
+    private int hundredths;
 
     private object roleRotation;
 
@@ -153,14 +153,14 @@ public class missionA : MonoBehaviour
     }
 
     /// <summary>
-    /// Records the mission start time in b and hides every notice and the game-over panel, so
+    /// Records the mission start time in startTime and hides every notice and the game-over panel, so
     /// nothing shows until Update or a collision raises its alpha.
     /// </summary>
     public virtual void Start()
     {
         // Kept boxed because Update subtracts it through the runtime operator helpers; the clock
         // is measured from this moment, not from level load.
-        this.b = ( (object) Time.time);
+        this.startTime = Time.time;
         // timeLeft is shared by fadeIn and fadeOut on both notices, so one fade always starts from
         // a full fadeSpeed (0.5 s).
         this.timeLeft = this.fadeSpeed;
@@ -241,34 +241,34 @@ public class missionA : MonoBehaviour
     {
         if ((this.gameOver == false))
         {
-            // y is whole elapsed seconds and z is elapsed hundredths; for 75.42 s, y = 75 and z =
-            // 7542.
-            this.y = Mathf.FloorToInt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Subtraction", ( (object) Time.time), this.b)));
-            this.z = Mathf.FloorToInt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Subtraction", ( (object) Time.time), this.b), 100)));
+            // seconds is whole elapsed seconds and hundredths is elapsed hundredths; for 75.42 s,
+            // seconds = 75 and hundredths = 7542.
+            this.seconds = Mathf.FloorToInt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.startTime)));
+            this.hundredths = Mathf.FloorToInt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.startTime), 100)));
             // Minutes rise by at most one per frame, which is enough because elapsed time never
             // jumps a full minute between frames.
-            if (this.y - this.x * 60 >= 60)
-                this.x = this.x + 1;
-            // Each of minutes, seconds and hundredths gets a leading zero below 10; for 75.42 s, x
-            // = 1, seconds = 75 - 60 = 15 and hundredths = 7542 - 7500 = 42, giving "01:15:42".
-            if (this.x < 10 && this.y - this.x * 60 < 10 && this.z - this.y * 100 < 10)
-                this.a = "0" + this.x + ":" + "0" + (this.y - this.x * 60) + ":" + "0" + (this.z - this.y * 100);
-            else if (this.x < 10 && this.y - this.x * 60 < 10 && this.z - this.y * 100 >= 10)
-                this.a = "0" + this.x + ":" + "0" + (this.y - this.x * 60) + ":" + (this.z - this.y * 100);
-            else if (this.x < 10 && this.y - this.x * 60 >= 10 && this.z - this.y * 100 < 10)
-                this.a = "0" + this.x + ":" + (this.y - this.x * 60) + ":" + "0" + (this.z - this.y * 100);
-            else if (this.x < 10 && this.y - this.x * 60 >= 10 && this.z - this.y * 100 >= 10)
-                this.a = "0" + this.x + ":" + (this.y - this.x * 60) + ":" + (this.z - this.y * 100);
-            else if (this.x >= 10 && this.y - this.x * 60 < 10 && this.z - this.y * 100 < 10)
-                this.a = this.x + ":" + "0" + (this.y - this.x * 60) + ":" + "0" + (this.z - this.y * 100);
-            else if (this.x >= 10 && this.y - this.x * 60 < 10 && this.z - this.y * 100 >= 10)
-                this.a = this.x + ":" + "0" + (this.y - this.x * 60) + ":" + (this.z - this.y * 100);
-            else if (this.x >= 10 && this.y - this.x * 60 >= 10 && this.z - this.y * 100 < 10)
-                this.a = this.x + ":" + (this.y - this.x * 60) + ":" + "0" + (this.z - this.y * 100);
-            else if (this.x >= 10 && this.y - this.x * 60 >= 10 && this.z - this.y * 100 >= 10)
-                this.a = this.x + ":" + (this.y - this.x * 60) + ":" + (this.z - this.y * 100);
+            if (this.seconds - this.minutes * 60 >= 60)
+                this.minutes = this.minutes + 1;
+            // Each of minutes, seconds and hundredths gets a leading zero below 10; for 75.42 s,
+            // minutes = 1, seconds = 75 - 60 = 15 and hundredths = 7542 - 7500 = 42, giving "01:15:42".
+            if (this.minutes < 10 && this.seconds - this.minutes * 60 < 10 && this.hundredths - this.seconds * 100 < 10)
+                this.timeText = "0" + this.minutes + ":" + "0" + (this.seconds - this.minutes * 60) + ":" + "0" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes < 10 && this.seconds - this.minutes * 60 < 10 && this.hundredths - this.seconds * 100 >= 10)
+                this.timeText = "0" + this.minutes + ":" + "0" + (this.seconds - this.minutes * 60) + ":" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes < 10 && this.seconds - this.minutes * 60 >= 10 && this.hundredths - this.seconds * 100 < 10)
+                this.timeText = "0" + this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + "0" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes < 10 && this.seconds - this.minutes * 60 >= 10 && this.hundredths - this.seconds * 100 >= 10)
+                this.timeText = "0" + this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes >= 10 && this.seconds - this.minutes * 60 < 10 && this.hundredths - this.seconds * 100 < 10)
+                this.timeText = this.minutes + ":" + "0" + (this.seconds - this.minutes * 60) + ":" + "0" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes >= 10 && this.seconds - this.minutes * 60 < 10 && this.hundredths - this.seconds * 100 >= 10)
+                this.timeText = this.minutes + ":" + "0" + (this.seconds - this.minutes * 60) + ":" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes >= 10 && this.seconds - this.minutes * 60 >= 10 && this.hundredths - this.seconds * 100 < 10)
+                this.timeText = this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + "0" + (this.hundredths - this.seconds * 100);
+            else if (this.minutes >= 10 && this.seconds - this.minutes * 60 >= 10 && this.hundredths - this.seconds * 100 >= 10)
+                this.timeText = this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + (this.hundredths - this.seconds * 100);
             object p_4;
-            p_4 = this.a;
+            p_4 = this.timeText;
             {
                 object p_5;
                 p_5 = RuntimeServices.GetProperty(timeCounter, "guiText");
@@ -277,7 +277,7 @@ public class missionA : MonoBehaviour
             }
 
             // From five minutes on, the clock text turns red and stays red.
-            if (this.x >= 5)
+            if (this.minutes >= 5)
             {
                 UnityEngine.Color p_6;
                 p_6 = Color.red;
@@ -363,7 +363,7 @@ public class missionA : MonoBehaviour
         }
 
         // This block runs every frame after the ship count is reached: gameOver stops the clock,
-        // so a stays fixed and the counter shows the final time.
+        // so timeText stays fixed and the counter shows the final time.
         if (this.hit3 >= this.shipCounter)
         {
             this.gameOver = true;
@@ -397,7 +397,7 @@ public class missionA : MonoBehaviour
             }
 
             object p_5_1;
-            p_5_1 = this.a;
+            p_5_1 = this.timeText;
             {
                 object p_6_1;
                 p_6_1 = RuntimeServices.GetProperty(counter, "guiText");

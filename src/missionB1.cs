@@ -18,15 +18,15 @@ public class missionB1 : MonoBehaviour {
 	public GameObject mission, missionS;
 	public GameObject talk2, talk0;
 	private bool gameOver;
-	private string a;
-	private float b;
-	private int x, y, z;
+	private string timeText;
+	private float startTime;
+	private int minutes, seconds, hundredths;
 	private float roleRotation;
 	public Texture2D mapIcon;
 
 	
 	public void Start () {
-		b = Time.time;
+		startTime = Time.time;
 		timeLeft = fadeSpeed;
 		
 		SetAlpha(mission.guiTexture, 0);
@@ -51,30 +51,31 @@ public class missionB1 : MonoBehaviour {
 	
 	public void Update () {
 		if (gameOver == false) {
-			// Whole seconds since Start; x counts minutes and y - x * 60 is the seconds within the
-			// current minute.
-			y = Mathf.FloorToInt(Time.time - b);
-			// Hundredths of a second since Start, so z - y * 100 is the 0-99 hundredths field. At
-			// 75.437 s: y = 75, z = 7543, x = 1, text "01:15:43".
-			z = Mathf.FloorToInt((Time.time - b) * 100);
-		
-			// x rises by at most one per frame, which is enough while frames are shorter than a
+			// Whole seconds since Start; seconds - minutes * 60 is the seconds within the current
 			// minute.
-			if (y - x * 60 >= 60) x++;
+			seconds = Mathf.FloorToInt(Time.time - startTime);
+			// Hundredths of a second since Start, so hundredths - seconds * 100 is the 0-99
+			// hundredths field. At 75.437 s: seconds = 75, hundredths = 7543, minutes = 1, text
+			// "01:15:43".
+			hundredths = Mathf.FloorToInt((Time.time - startTime) * 100);
+		
+			// minutes rises by at most one per frame, which is enough while frames are shorter than a
+			// minute.
+			if (seconds - minutes * 60 >= 60) minutes++;
 			
 			// Each branch pads one field with a leading zero only when it is below 10, so every
 			// field shows at least two digits.
-			if (x < 10 && y - x * 60 < 10 && z - y * 100 < 10) a = "0" + x + ":" + "0" + (y - x * 60) + ":" + "0" + (z - y * 100);
-			else if (x < 10 && y - x * 60 < 10 && z - y * 100 >= 10) a = "0" + x + ":" + "0" + (y - x * 60) + ":" + (z - y * 100);
-			else if (x < 10 && y - x * 60 >= 10 && z - y * 100 < 10) a = "0" + x + ":" + (y - x * 60) + ":" + "0" + (z - y * 100);
-			else if (x < 10 && y - x * 60 >= 10 && z - y * 100 >= 10) a = "0" + x + ":" + (y - x * 60) + ":" + (z - y * 100);
-			else if (x >= 10 && y - x * 60 < 10 && z - y * 100 < 10) a = x + ":" + "0" + (y - x * 60) + ":" + "0" + (z - y * 100);
-			else if (x >= 10 && y - x * 60 < 10 && z - y * 100 >= 10) a = x + ":" + "0" + (y - x * 60) + ":" + (z - y * 100);
-			else if (x >= 10 && y - x * 60 >= 10 && z - y * 100 < 10) a = x + ":" + (y - x * 60) + ":" + "0" + (z - y * 100);
-			else if (x >= 10 && y - x * 60 >= 10 && z - y * 100 >= 10) a = x + ":" + (y - x * 60) + ":" + (z - y * 100);
+			if (minutes < 10 && seconds - minutes * 60 < 10 && hundredths - seconds * 100 < 10) timeText = "0" + minutes + ":" + "0" + (seconds - minutes * 60) + ":" + "0" + (hundredths - seconds * 100);
+			else if (minutes < 10 && seconds - minutes * 60 < 10 && hundredths - seconds * 100 >= 10) timeText = "0" + minutes + ":" + "0" + (seconds - minutes * 60) + ":" + (hundredths - seconds * 100);
+			else if (minutes < 10 && seconds - minutes * 60 >= 10 && hundredths - seconds * 100 < 10) timeText = "0" + minutes + ":" + (seconds - minutes * 60) + ":" + "0" + (hundredths - seconds * 100);
+			else if (minutes < 10 && seconds - minutes * 60 >= 10 && hundredths - seconds * 100 >= 10) timeText = "0" + minutes + ":" + (seconds - minutes * 60) + ":" + (hundredths - seconds * 100);
+			else if (minutes >= 10 && seconds - minutes * 60 < 10 && hundredths - seconds * 100 < 10) timeText = minutes + ":" + "0" + (seconds - minutes * 60) + ":" + "0" + (hundredths - seconds * 100);
+			else if (minutes >= 10 && seconds - minutes * 60 < 10 && hundredths - seconds * 100 >= 10) timeText = minutes + ":" + "0" + (seconds - minutes * 60) + ":" + (hundredths - seconds * 100);
+			else if (minutes >= 10 && seconds - minutes * 60 >= 10 && hundredths - seconds * 100 < 10) timeText = minutes + ":" + (seconds - minutes * 60) + ":" + "0" + (hundredths - seconds * 100);
+			else if (minutes >= 10 && seconds - minutes * 60 >= 10 && hundredths - seconds * 100 >= 10) timeText = minutes + ":" + (seconds - minutes * 60) + ":" + (hundredths - seconds * 100);
 			
-			timeCounter.guiText.text = a;
-			if (x >= 5) timeCounter.guiText.material.color = Color.red;
+			timeCounter.guiText.text = timeText;
+			if (minutes >= 5) timeCounter.guiText.material.color = Color.red;
 		}
 		
 		if (hit >= targetCounter) logo.guiText.material.color = Color.red;
@@ -89,14 +90,14 @@ public class missionB1 : MonoBehaviour {
 			SetAlpha(talk2.guiTexture, 0);
 		}
 		
-		// The timer freezes here, and a, the last time text, is shown on the end screen.
+		// The timer freezes here, and timeText, the last time text, is shown on the end screen.
 		if (hit3 >= shipCounter) {
 			gameOver = true;
 			transform.Translate(0, 0, 0);
 			SetAlpha(over.guiTexture, 0.5f);
 			SetAlpha(backmenu2.guiTexture, 0.5f);
 			SetAlpha(counter.guiText.material, 1);
-			counter.guiText.text = a;
+			counter.guiText.text = timeText;
 			if (Input.GetMouseButtonDown(0)) {
 				// Only a tap inside a 160 by 50 pixel box, offset from the screen centre, loads
 				// scene 0.

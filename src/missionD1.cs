@@ -68,11 +68,11 @@ public class missionD1 : MonoBehaviour
 				private	bool	gameOver=false;
 
 				private GameObject timeCounter;
-				private string a;
-				private float b;
-				private	int x;
-				private	int y;
-				private	int z;
+				private string timeText;
+				private float startTime;
+				private	int minutes;
+				private	int seconds;
+				private	int hundredths;
 
 				private float roleRotation;
 public	Texture2D	mapIcon;
@@ -80,7 +80,7 @@ public	Texture2D	mapIcon;
 	void Start()
 	{
 		// Time at load; the clock shows time elapsed since this point.
-		b=Time.time;
+		startTime=Time.time;
 		timeLeft = fadeSpeed;
 
 		Color color=mission.guiTexture.color;
@@ -119,38 +119,39 @@ public	Texture2D	mapIcon;
 	{
 		if(gameOver==false)
 		{
-			y=Mathf.FloorToInt(Time.time-b);
-			z=Mathf.FloorToInt((Time.time-b)*100);
+			seconds=Mathf.FloorToInt(Time.time-startTime);
+			hundredths=Mathf.FloorToInt((Time.time-startTime)*100);
 
-			// x only ever rises by one per frame, which keeps up with real time as long as a frame
+			// minutes only ever rises by one per frame, which keeps up with real time as long as a frame
 			// lasts under a minute.
-			if((y-x*60)>=60)
-				x=x+1;
+			if((seconds-minutes*60)>=60)
+				minutes=minutes+1;
 			
-			// Splits elapsed time into minutes x, seconds (y-x*60) and hundredths (z-y*100),
-			// zero-padding each below 10. Example: 65.07 s gives y=65, z=6507, x=1, so "01:05:07".
-			if(x<10 && (y-x*60)<10 && (z-y*100)<10)//a="00:00:00"
-				a="0"+x+":"+"0"+(y-x*60)+":"+"0"+(z-y*100);
-			else if(x<10 && (y-x*60)<10 && (z-y*100)>=10)//a="00:00:00"
-				a="0"+x+":"+"0"+(y-x*60)+":"+(z-y*100);
-			else if(x<10 && (y-x*60)>=10 && (z-y*100)<10)
-				a="0"+x+":"+(y-x*60)+":"+"0"+(z-y*100);
-			else if(x<10 && (y-x*60)>=10 && (z-y*100)>=10)
-				a="0"+x+":"+(y-x*60)+":"+(z-y*100);
+			// Splits elapsed time into minutes, seconds (seconds-minutes*60) and hundredths
+			// (hundredths-seconds*100), zero-padding each below 10. Example: 65.07 s gives
+			// seconds=65, hundredths=6507, minutes=1, so "01:05:07".
+			if(minutes<10 && (seconds-minutes*60)<10 && (hundredths-seconds*100)<10)//timeText="00:00:00"
+				timeText="0"+minutes+":"+"0"+(seconds-minutes*60)+":"+"0"+(hundredths-seconds*100);
+			else if(minutes<10 && (seconds-minutes*60)<10 && (hundredths-seconds*100)>=10)//timeText="00:00:00"
+				timeText="0"+minutes+":"+"0"+(seconds-minutes*60)+":"+(hundredths-seconds*100);
+			else if(minutes<10 && (seconds-minutes*60)>=10 && (hundredths-seconds*100)<10)
+				timeText="0"+minutes+":"+(seconds-minutes*60)+":"+"0"+(hundredths-seconds*100);
+			else if(minutes<10 && (seconds-minutes*60)>=10 && (hundredths-seconds*100)>=10)
+				timeText="0"+minutes+":"+(seconds-minutes*60)+":"+(hundredths-seconds*100);
 	
-			else if(x>=10 && (y-x*60)<10 && (z-y*100)<10)
-				a=x+":"+"0"+(y-x*60)+":"+"0"+(z-y*100);
-			else if(x>=10 && (y-x*60)<10 && (z-y*100)>=10)
-				a=x+":"+"0"+(y-x*60)+":"+(z-y*100);
-			else if(x>=10 && (y-x*60)>=10 && (z-y*100)<10)
-				a=x+":"+(y-x*60)+":"+"0"+(z-y*100);
-			else if(x>=10 && (y-x*60)>=10 && (z-y*100)>=10)
-				a=x+":"+(y-x*60)+":"+(z-y*100);
+			else if(minutes>=10 && (seconds-minutes*60)<10 && (hundredths-seconds*100)<10)
+				timeText=minutes+":"+"0"+(seconds-minutes*60)+":"+"0"+(hundredths-seconds*100);
+			else if(minutes>=10 && (seconds-minutes*60)<10 && (hundredths-seconds*100)>=10)
+				timeText=minutes+":"+"0"+(seconds-minutes*60)+":"+(hundredths-seconds*100);
+			else if(minutes>=10 && (seconds-minutes*60)>=10 && (hundredths-seconds*100)<10)
+				timeText=minutes+":"+(seconds-minutes*60)+":"+"0"+(hundredths-seconds*100);
+			else if(minutes>=10 && (seconds-minutes*60)>=10 && (hundredths-seconds*100)>=10)
+				timeText=minutes+":"+(seconds-minutes*60)+":"+(hundredths-seconds*100);
 
-			timeCounter.guiText.text=a;
+			timeCounter.guiText.text=timeText;
 	
-			// x counts whole minutes, so the clock turns red from 5:00 on.
-			if(x>=5)
+			// minutes counts whole minutes, so the clock turns red from 5:00 on.
+			if(minutes>=5)
 				timeCounter.guiText.material.color=Color.red;
 		}
 
@@ -193,7 +194,7 @@ public	Texture2D	mapIcon;
 			Color colorC=counter.guiText.material.color;
 			colorC.a=1;
 			counter.guiText.material.color=colorC;
-			counter.guiText.text=a;
+			counter.guiText.text=timeText;
 		
 			// Returns to scene 0 only when the click lands in a 160x50 px box to the right of
 			// centre.

@@ -78,17 +78,17 @@ public class missionE : MonoBehaviour {
 	
 	private bool gameOver = false;
 	
-	private string a;
-	private float b;
-	private int x;
-	private int y;
-	private int z;
+	private string timeText;
+	private float startTime;
+	private int minutes;
+	private int seconds;
+	private int hundredths;
 	
 	private float roleRotation; //rotation of the drone
 	public Texture2D mapIcon;  // marker on the mini-map
 	
 	public void Start () {
-		b = Time.time;
+		startTime = Time.time;
 		timeLeft = fadeSpeed;
 
 		// Mission messages, results screen and final time start fully transparent and are only
@@ -127,39 +127,41 @@ public class missionE : MonoBehaviour {
 	}
 	
 	public void Update () {
-		// The clock stops on game over, so the last text in a stays as the final mission time
+		// The clock stops on game over, so the last text in timeText stays as the final mission time
 		// shown on the results screen.
 		if(!gameOver){
-	    y = Mathf.FloorToInt(Time.time - b);  //seconds
-	    // z - y*100 gives hundredths within the current second, e.g. 73.456 s elapsed gives y =
-	    // 73, z = 7345, so 45 hundredths and 13 seconds after one minute: "01:13:45".
-	    z = Mathf.FloorToInt(100*(Time.time - b));  //hundredths
+	    seconds = Mathf.FloorToInt(Time.time - startTime);  //seconds
+	    // hundredths - seconds*100 gives hundredths within the current second, e.g. 73.456 s
+	    // elapsed gives seconds = 73, hundredths = 7345, so 45 hundredths and 13 seconds after one
+	    // minute: "01:13:45".
+	    hundredths = Mathf.FloorToInt(100*(Time.time - startTime));  //hundredths
 	    
-	    // x counts whole minutes and rises by at most one per frame, so the seconds shown are y
-	    // minus x*60; each branch below zero-pads minutes, seconds and hundredths to two digits.
-	    if((y - (x*60)) >= 60)  //minutes
-	      x++;
+	    // minutes counts whole minutes and rises by at most one per frame, so the seconds shown
+	    // are seconds minus minutes*60; each branch below zero-pads minutes, seconds and
+	    // hundredths to two digits.
+	    if((seconds - (minutes*60)) >= 60)  //minutes
+	      minutes++;
 	      
-	    if(x<10 && (y - (x*60))<10 && z - (y*100)<10)
-	      a = "0"+x+":0"+(y - (x*60))+":0"+(z - (y*100));
-	    else if( x<10 && y - (x*60)<10 && z - (y*100)>=10)
-	      a = "0"+x+":0"+(y - (x*60))+":"+(z - (y*100));
-      else if(x<10 && y - (x*60)>=10 && z - (y*100)<10)
-	      a = "0"+x+":"+(y - (x*60))+":0"+(z - (y*100));
-	    else if(x<10 && y - (x*60)>=10 && z - (y*100)>=10)
-	      a = "0"+x+":"+(y - (x*60))+":"+(z - (y*100));
+	    if(minutes<10 && (seconds - (minutes*60))<10 && hundredths - (seconds*100)<10)
+	      timeText = "0"+minutes+":0"+(seconds - (minutes*60))+":0"+(hundredths - (seconds*100));
+	    else if( minutes<10 && seconds - (minutes*60)<10 && hundredths - (seconds*100)>=10)
+	      timeText = "0"+minutes+":0"+(seconds - (minutes*60))+":"+(hundredths - (seconds*100));
+      else if(minutes<10 && seconds - (minutes*60)>=10 && hundredths - (seconds*100)<10)
+	      timeText = "0"+minutes+":"+(seconds - (minutes*60))+":0"+(hundredths - (seconds*100));
+	    else if(minutes<10 && seconds - (minutes*60)>=10 && hundredths - (seconds*100)>=10)
+	      timeText = "0"+minutes+":"+(seconds - (minutes*60))+":"+(hundredths - (seconds*100));
 	      
-	    else if( x>=10 && y - (x*60)<10 && z - (y*100)<10)
-	      a = x+":0"+(y - (x*60))+":0"+(z - (y*100));
-      else if( x>=10 && y - (x*60)<10 && z - (y*100)>=10)
-	      a = x+":0"+(y - (x*60))+":"+(z - (y*100));
-      else if( x>=10 && y - (x*60)>=10 && z - (y*100)<10)
-	      a = x+":"+(y - (x*60))+":0"+(z - (y*100));
-      else if( x>=10 && y - (x*60)>=10 && z - (y*100)>=10)
-	      a = x+":"+(y - (x*60))+":"+(z - (y*100));
+	    else if( minutes>=10 && seconds - (minutes*60)<10 && hundredths - (seconds*100)<10)
+	      timeText = minutes+":0"+(seconds - (minutes*60))+":0"+(hundredths - (seconds*100));
+      else if( minutes>=10 && seconds - (minutes*60)<10 && hundredths - (seconds*100)>=10)
+	      timeText = minutes+":0"+(seconds - (minutes*60))+":"+(hundredths - (seconds*100));
+      else if( minutes>=10 && seconds - (minutes*60)>=10 && hundredths - (seconds*100)<10)
+	      timeText = minutes+":"+(seconds - (minutes*60))+":0"+(hundredths - (seconds*100));
+      else if( minutes>=10 && seconds - (minutes*60)>=10 && hundredths - (seconds*100)>=10)
+	      timeText = minutes+":"+(seconds - (minutes*60))+":"+(hundredths - (seconds*100));
 	      
-	    timeCounter.guiText.text = a+"";
-	    if(x>=5){								//elapsed time
+	    timeCounter.guiText.text = timeText+"";
+	    if(minutes>=5){								//elapsed time
 	    	timeCounter.guiText.material.color = Color.red;
 			}
 			}
@@ -198,7 +200,7 @@ public class missionE : MonoBehaviour {
 			Color counterColor = counter.guiText.material.color;
 			counterColor.a = 1;
 			counter.guiText.material.color = counterColor;
-			counter.guiText.text = a;
+			counter.guiText.text = timeText;
 
 		    // The menu button is a fixed pixel rectangle, 120 to 280 right of the screen centre
 		    // and 125 to 175 below 60% of the screen height; moving the backmenu2 texture needs

@@ -66,11 +66,11 @@ public class missionH : MonoBehaviour {
 	private bool gameOver;
 	private GameObject counter;
 	private GameObject timeCounter; 
-	private string a;
-	private float b;
-	private int x;
-	private int y;
-	private int z;
+	private string timeText;
+	private float startTime;
+	private int minutes;
+	private int seconds;
+	private int hundredths;
 	private float roleRotation;
 	public Texture2D mapIcon;
 	/// <summary>
@@ -85,7 +85,7 @@ public class missionH : MonoBehaviour {
 	}
 	public virtual void Start () {
 		// The mission start time; elapsed time is measured from here, not from scene load.
-		b = Time.time;
+		startTime = Time.time;
 		timeLeft = fadeSpeed;
 		Color missionColor = mission.guiTexture.color;
 		missionColor.a = 0f;
@@ -118,28 +118,27 @@ public class missionH : MonoBehaviour {
 		talk0.guiTexture.color = talk0Color;
 	}
 	public virtual void Update () {
-		bool ci = true;
 		if(!(gameOver)){
-			y = Mathf.FloorToInt(((float) (Time.time - b)));
-			z = Mathf.FloorToInt(((float) ((Time.time - b) * 100)));
-			// Minutes go up by at most one per frame, so x catches up one step per frame after a
-			// large jump. For example, at 65.42 s elapsed, y=65, z=6542 and x=1, so the display
-			// reads "01:05:42".
-			if((y - x*60) >= 60){
-				x++;
+			seconds = Mathf.FloorToInt(((float) (Time.time - startTime)));
+			hundredths = Mathf.FloorToInt(((float) ((Time.time - startTime) * 100)));
+			// Minutes go up by at most one per frame, so minutes catches up one step per frame after
+			// a large jump. For example, at 65.42 s elapsed, seconds=65, hundredths=6542 and
+			// minutes=1, so the display reads "01:05:42".
+			if((seconds - minutes*60) >= 60){
+				minutes++;
 			}
 			// Each branch zero-pads whichever of minutes, seconds and hundredths is below 10.
-			if((x<10&&y-x*60<10&&z-y*100<10)){a = "0"+x+":"+"0"+(y-(x*60))+":"+"0"+(z-(y*100));}
-			else if((x<10&&y-x*60<10&&z-y*100>=10)){a = "0"+x+":"+"0"+(y-(x*60))+":"+(z-(y*100));}
-			else if((x<10&&y-x*60>=10&&z-y*100<10)){a = "0"+x+":"+(y-(x*60))+":"+"0"+(z-(y*100));}
-			else if((x<10&&y-x*60>=10&&z-y*100>=10)){a = "0"+x+":"+(y-(x*60))+":"+(z-(y*100));}
-			else if((x>=10&&y-x*60<10&&z-y*100<10)){a = x+":"+"0"+(y-(x*60))+":"+"0"+(z-(y*100));}
-			else if((x>=10&&y-x*60<10&&z-y*100>=10)){a = x+":"+"0"+(y-(x*60))+":"+(z-(y*100));}
-			else if((x>=10&&y-x*60>=10&&z-y*100<10)){a = x+":"+(y-(x*60))+":"+"0"+(z-(y*100));}
-			else if((x>=10&&y-x*60>=10&&z-y*100>=10)){a = x+":"+(y-(x*60))+":"+(z-(y*100));}
-			timeCounter.guiText.text = a;
-			// x counts whole minutes, so the display turns red from five minutes onward.
-			if(x >= 5){
+			if((minutes<10&&seconds-minutes*60<10&&hundredths-seconds*100<10)){timeText = "0"+minutes+":"+"0"+(seconds-(minutes*60))+":"+"0"+(hundredths-(seconds*100));}
+			else if((minutes<10&&seconds-minutes*60<10&&hundredths-seconds*100>=10)){timeText = "0"+minutes+":"+"0"+(seconds-(minutes*60))+":"+(hundredths-(seconds*100));}
+			else if((minutes<10&&seconds-minutes*60>=10&&hundredths-seconds*100<10)){timeText = "0"+minutes+":"+(seconds-(minutes*60))+":"+"0"+(hundredths-(seconds*100));}
+			else if((minutes<10&&seconds-minutes*60>=10&&hundredths-seconds*100>=10)){timeText = "0"+minutes+":"+(seconds-(minutes*60))+":"+(hundredths-(seconds*100));}
+			else if((minutes>=10&&seconds-minutes*60<10&&hundredths-seconds*100<10)){timeText = minutes+":"+"0"+(seconds-(minutes*60))+":"+"0"+(hundredths-(seconds*100));}
+			else if((minutes>=10&&seconds-minutes*60<10&&hundredths-seconds*100>=10)){timeText = minutes+":"+"0"+(seconds-(minutes*60))+":"+(hundredths-(seconds*100));}
+			else if((minutes>=10&&seconds-minutes*60>=10&&hundredths-seconds*100<10)){timeText = minutes+":"+(seconds-(minutes*60))+":"+"0"+(hundredths-(seconds*100));}
+			else if((minutes>=10&&seconds-minutes*60>=10&&hundredths-seconds*100>=10)){timeText = minutes+":"+(seconds-(minutes*60))+":"+(hundredths-(seconds*100));}
+			timeCounter.guiText.text = timeText;
+			// minutes counts whole minutes, so the display turns red from five minutes onward.
+			if(minutes >= 5){
 				timeCounter.guiText.material.color= Color.red;
 			}
 		}
@@ -174,7 +173,7 @@ public class missionH : MonoBehaviour {
 			Color counterColor = counter.guiText.material.color;
 			counterColor.a = 1;
 			counter.guiText.material.color = counterColor;
-			counter.guiText.text = a;
+			counter.guiText.text = timeText;
 			// The clickable area is in pixels with the origin at the bottom-left. It spans 120 to
 			// 280 px right of centre, and 125 to 175 px below 60% of the screen height. Clicking
 			// there loads scene index 0.
@@ -193,7 +192,7 @@ public class missionH : MonoBehaviour {
 		// Banner cycle: the banner fades in while flag2 equals hit2. When its alpha passes 1,
 		// flag2 minus deltaTime (under 1) truncates to flag2-1, which starts the fade-out. When
 		// alpha drops below 0, flag2 is set to hit2+1 so that the next hit matches it again.
-		if((hiter2 == ci)){
+		if(hiter2){
 			if((flag2 == hit2)){
 				fadeIn(missionS);
 			}
@@ -208,7 +207,7 @@ public class missionH : MonoBehaviour {
 				hiter2 = false;
 			}
 		}
-		if((hiter == ci)){
+		if(hiter){
 			if((flag == hit)){
 				fadeIn(mission);
 			}
