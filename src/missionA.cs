@@ -164,7 +164,6 @@ public class missionA : MonoBehaviour
         // timeLeft is shared by fadeIn and fadeOut on both notices, so one fade always starts from
         // a full fadeSpeed (0.5 s).
         this.timeLeft = this.fadeSpeed;
-        int d;
         {
             Color missionColor = mission.guiTexture.color;
             missionColor.a = 0;
@@ -199,31 +198,26 @@ public class missionA : MonoBehaviour
 		});
         // Color is a value type: the copy is changed and then written back through the member
         // chain, otherwise the alpha change would be lost.
-        d = (int) 0;
         {
-            object p_1;
-            p_1 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(over, "guiTexture"), "color");
-            RuntimeServices.SetProperty(p_1, "a", d);
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(over, "guiTexture"), "color", p_1), new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", RuntimeServices.GetProperty(over, "guiTexture")) });
+            object overColor = RuntimeServices.GetProperty(RuntimeServices.GetProperty(over, "guiTexture"), "color");
+            RuntimeServices.SetProperty(overColor, "a", 0);
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(over, "guiTexture"), "color", overColor), new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", RuntimeServices.GetProperty(over, "guiTexture")) });
         }
 
-        int p0 = 0;
         {
-            object p_2;
-            p_2 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color");
-            RuntimeServices.SetProperty(p_2, "a", p0);
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color", p_2), new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", RuntimeServices.GetProperty(backmenu2, "guiTexture")) });
+            object backColor = RuntimeServices.GetProperty(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color");
+            RuntimeServices.SetProperty(backColor, "a", 0);
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color", backColor), new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", RuntimeServices.GetProperty(backmenu2, "guiTexture")) });
         }
 
-        int p1 = 0;
         {
             // A GUIText takes its colour from its material, so the alpha is set on the material
             // colour rather than on the text.
             object counterText = RuntimeServices.GetProperty(counter, "guiText");
             object counterMaterial = RuntimeServices.GetProperty(counterText, "material");
-            object p_3 = RuntimeServices.GetProperty(counterMaterial, "color");
-            RuntimeServices.SetProperty(p_3, "a", p1);
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counterMaterial, "color", p_3), new UnityRuntimeServices.MemberValueTypeChange(counterText, "material", counterMaterial), new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", counterText) });
+            object counterColor = RuntimeServices.GetProperty(counterMaterial, "color");
+            RuntimeServices.SetProperty(counterColor, "a", 0);
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counterMaterial, "color", counterColor), new UnityRuntimeServices.MemberValueTypeChange(counterText, "material", counterMaterial), new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", counterText) });
         }
 
         {
@@ -267,25 +261,19 @@ public class missionA : MonoBehaviour
                 this.timeText = this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + "0" + (this.hundredths - this.seconds * 100);
             else if (this.minutes >= 10 && this.seconds - this.minutes * 60 >= 10 && this.hundredths - this.seconds * 100 >= 10)
                 this.timeText = this.minutes + ":" + (this.seconds - this.minutes * 60) + ":" + (this.hundredths - this.seconds * 100);
-            object p_4;
-            p_4 = this.timeText;
             {
-                object p_5;
-                p_5 = RuntimeServices.GetProperty(timeCounter, "guiText");
-                RuntimeServices.SetProperty(p_5, "text", p_4);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(timeCounter, "guiText", p_5) });
+                object timeGuiText = RuntimeServices.GetProperty(timeCounter, "guiText");
+                RuntimeServices.SetProperty(timeGuiText, "text", this.timeText);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(timeCounter, "guiText", timeGuiText) });
             }
 
             // From five minutes on, the clock text turns red and stays red.
             if (this.minutes >= 5)
             {
-                UnityEngine.Color p_6;
-                p_6 = Color.red;
                 {
-                    object p_7;
-                    p_7 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(timeCounter, "guiText"), "material");
-                    RuntimeServices.SetProperty(p_7, "color", p_6);
-                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(timeCounter, "guiText"), "material", p_7), new UnityRuntimeServices.MemberValueTypeChange(timeCounter, "guiText", RuntimeServices.GetProperty(timeCounter, "guiText")) });
+                    object timeMaterial = RuntimeServices.GetProperty(RuntimeServices.GetProperty(timeCounter, "guiText"), "material");
+                    RuntimeServices.SetProperty(timeMaterial, "color", Color.red);
+                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(timeCounter, "guiText"), "material", timeMaterial), new UnityRuntimeServices.MemberValueTypeChange(timeCounter, "guiText", RuntimeServices.GetProperty(timeCounter, "guiText")) });
                 }
 
             }
@@ -296,13 +284,10 @@ public class missionA : MonoBehaviour
             // The regular counter turns red once the required number of targets has been hit.
             if (this.hit >= this.targetCounter)
             {
-                UnityEngine.Color p_8;
-                p_8 = Color.red;
                 {
-                    object p_9;
-                    p_9 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(logo, "guiText"), "material");
-                    RuntimeServices.SetProperty(p_9, "color", p_8);
-                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(logo, "guiText"), "material", p_9), new UnityRuntimeServices.MemberValueTypeChange(logo, "guiText", RuntimeServices.GetProperty(logo, "guiText")) });
+                    object logoMaterial = RuntimeServices.GetProperty(RuntimeServices.GetProperty(logo, "guiText"), "material");
+                    RuntimeServices.SetProperty(logoMaterial, "color", Color.red);
+                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(logo, "guiText"), "material", logoMaterial), new UnityRuntimeServices.MemberValueTypeChange(logo, "guiText", RuntimeServices.GetProperty(logo, "guiText")) });
                 }
 
             }
@@ -311,13 +296,10 @@ public class missionA : MonoBehaviour
         {
             if (this.hit2 >= this.targetSCounter)
             {
-                UnityEngine.Color p_10;
-                p_10 = Color.red;
                 {
-                    object p_11;
-                    p_11 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(logoS, "guiText"), "material");
-                    RuntimeServices.SetProperty(p_11, "color", p_10);
-                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(logoS, "guiText"), "material", p_11), new UnityRuntimeServices.MemberValueTypeChange(logoS, "guiText", RuntimeServices.GetProperty(logoS, "guiText")) });
+                    object logoSMaterial = RuntimeServices.GetProperty(RuntimeServices.GetProperty(logoS, "guiText"), "material");
+                    RuntimeServices.SetProperty(logoSMaterial, "color", Color.red);
+                    UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(logoS, "guiText"), "material", logoSMaterial), new UnityRuntimeServices.MemberValueTypeChange(logoS, "guiText", RuntimeServices.GetProperty(logoS, "guiText")) });
                 }
 
             }
@@ -326,22 +308,18 @@ public class missionA : MonoBehaviour
 
         // The leading space is part of the shown text; the counts are redrawn every frame, after
         // the colour checks.
-        string p0;
-        p0 = RuntimeServices.op_Addition(" ", this.hit);
+        string hitText = RuntimeServices.op_Addition(" ", this.hit);
         {
-            object p_12;
-            p_12 = RuntimeServices.GetProperty(logo, "guiText");
-            RuntimeServices.SetProperty(p_12, "text", p0);
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(logo, "guiText", p_12) });
+            object hitGuiText = RuntimeServices.GetProperty(logo, "guiText");
+            RuntimeServices.SetProperty(hitGuiText, "text", hitText);
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(logo, "guiText", hitGuiText) });
         }
 
-        string p1;
-        p1 = RuntimeServices.op_Addition(" ", this.hit2);
+        string hit2Text = RuntimeServices.op_Addition(" ", this.hit2);
         {
-            object p_13;
-            p_13 = RuntimeServices.GetProperty(logoS, "guiText");
-            RuntimeServices.SetProperty(p_13, "text", p1);
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(logoS, "guiText", p_13) });
+            object hit2GuiText = RuntimeServices.GetProperty(logoS, "guiText");
+            RuntimeServices.SetProperty(hit2GuiText, "text", hit2Text);
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(logoS, "guiText", hit2GuiText) });
         }
 
         // Once all regular targets are hit, talk0 is shown at half alpha and talk1 hidden,
@@ -367,42 +345,31 @@ public class missionA : MonoBehaviour
         if (this.hit3 >= this.shipCounter)
         {
             this.gameOver = true;
-            this.transform.Translate((float) 0, (float) 0, (float) 0);
-            float p_18;
-            p_18 = 0.5f;
+            this.transform.Translate(0f, 0f, 0f);
             {
-                object p_19;
-                p_19 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(over, "guiTexture"), "color");
-                RuntimeServices.SetProperty(p_19, "a", p_18);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(over, "guiTexture"), "color", p_19), new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", RuntimeServices.GetProperty(over, "guiTexture")) });
+                object overColor = RuntimeServices.GetProperty(RuntimeServices.GetProperty(over, "guiTexture"), "color");
+                RuntimeServices.SetProperty(overColor, "a", 0.5f);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(over, "guiTexture"), "color", overColor), new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", RuntimeServices.GetProperty(over, "guiTexture")) });
             }
 
-            float p_2;
-            p_2 = 0.5f;
             {
-                object p_2_1;
-                p_2_1 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color");
-                RuntimeServices.SetProperty(p_2_1, "a", p_2);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color", p_2_1), new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", RuntimeServices.GetProperty(backmenu2, "guiTexture")) });
+                object backColor = RuntimeServices.GetProperty(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color");
+                RuntimeServices.SetProperty(backColor, "a", 0.5f);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(backmenu2, "guiTexture"), "color", backColor), new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", RuntimeServices.GetProperty(backmenu2, "guiTexture")) });
             }
 
-            int p_3;
-            p_3 = (int) 1;
             {
                 object counterText = RuntimeServices.GetProperty(counter, "guiText");
                 object counterMaterial = RuntimeServices.GetProperty(counterText, "material");
-                object p_4_1 = RuntimeServices.GetProperty(counterMaterial, "color");
-                RuntimeServices.SetProperty(p_4_1, "a", p_3);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counterMaterial, "color", p_4_1), new UnityRuntimeServices.MemberValueTypeChange(counterText, "material", counterMaterial), new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", counterText) });
+                object counterColor = RuntimeServices.GetProperty(counterMaterial, "color");
+                RuntimeServices.SetProperty(counterColor, "a", 1);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counterMaterial, "color", counterColor), new UnityRuntimeServices.MemberValueTypeChange(counterText, "material", counterMaterial), new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", counterText) });
             }
 
-            object p_5_1;
-            p_5_1 = this.timeText;
             {
-                object p_6_1;
-                p_6_1 = RuntimeServices.GetProperty(counter, "guiText");
-                RuntimeServices.SetProperty(p_6_1, "text", p_5_1);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", p_6_1) });
+                object counterGuiText = RuntimeServices.GetProperty(counter, "guiText");
+                RuntimeServices.SetProperty(counterGuiText, "text", this.timeText);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", counterGuiText) });
             }
 
             // The click must land strictly inside a 160 x 50 pixel box right of centre; mouse y is
@@ -521,12 +488,11 @@ public class missionA : MonoBehaviour
         {
             this.timeLeft -= Time.deltaTime;
             float fadeRatio = this.timeLeft/this.fadeSpeed;
-            float p_0 = 1 - fadeRatio;
+            float alpha = 1 - fadeRatio;
             {
-                object p_1;
-                p_1 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(missionX, "guiTexture"), "color");
-                RuntimeServices.SetProperty(p_1, "a", p_0);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(missionX, "guiTexture"), "color", p_1), new UnityRuntimeServices.MemberValueTypeChange(missionX, "guiTexture", RuntimeServices.GetProperty(missionX, "guiTexture")) });
+                object color = RuntimeServices.GetProperty(RuntimeServices.GetProperty(missionX, "guiTexture"), "color");
+                RuntimeServices.SetProperty(color, "a", alpha);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(missionX, "guiTexture"), "color", color), new UnityRuntimeServices.MemberValueTypeChange(missionX, "guiTexture", RuntimeServices.GetProperty(missionX, "guiTexture")) });
             }
 
         }
@@ -547,12 +513,11 @@ public class missionA : MonoBehaviour
         {
             this.timeLeft -= Time.deltaTime;
             float fadeRatio = this.timeLeft/this.fadeSpeed;
-            float p_0 = fadeRatio;
+            float alpha = fadeRatio;
             {
-                object p_1;
-                p_1 = RuntimeServices.GetProperty(RuntimeServices.GetProperty(missionX, "guiTexture"), "color");
-                RuntimeServices.SetProperty(p_1, "a", p_0);
-                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(missionX, "guiTexture"), "color", p_1), new UnityRuntimeServices.MemberValueTypeChange(missionX, "guiTexture", RuntimeServices.GetProperty(missionX, "guiTexture")) });
+                object color = RuntimeServices.GetProperty(RuntimeServices.GetProperty(missionX, "guiTexture"), "color");
+                RuntimeServices.SetProperty(color, "a", alpha);
+                UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(RuntimeServices.GetProperty(missionX, "guiTexture"), "color", color), new UnityRuntimeServices.MemberValueTypeChange(missionX, "guiTexture", RuntimeServices.GetProperty(missionX, "guiTexture")) });
             }
 
         }
@@ -572,6 +537,6 @@ public class missionA : MonoBehaviour
         // The pivot is the centre of the 32 x 32 icon drawn below: -235 + 16 = -219 and 4 + 16 =
         // 20, so the icon spins in place; rotation must be set before the texture is drawn.
         GUIUtility.RotateAroundPivot(RuntimeServices.UnboxSingle(RuntimeServices.InvokeUnaryOperator("op_UnaryNegation", this.roleRotation)), new Vector2(Screen.width*0.5f - 219, Screen.height*0.8f + 20));
-        GUI.DrawTexture(new Rect(Screen.width*0.5f - 235, Screen.height*0.8f + 4, (float) 32, (float) 32), (UnityEngine.Texture) this.mapIcon);
+        GUI.DrawTexture(new Rect(Screen.width*0.5f - 235, Screen.height*0.8f + 4, 32, 32), this.mapIcon);
     }
 }
