@@ -31,15 +31,13 @@ public class dialogue : MonoBehaviour {
 		dialogueS = new GUITexture[]{dialogue1,dialogue2,dialogue3,dialogue4,dialogue5};
 		// Starts at 1 so only the first page stays as set in the scene.
 		for(int i=1; i<dialogueCounter; i++){
-			int tempAlpha = 0;
 			Color tempColor = dialogueS[i].color;
-			tempColor.a = tempAlpha;
+			tempColor.a = 0;
 			dialogueS[i].color = tempColor;
 		}
 		
-		int tempAlpha2 = 0;
 		Color preColor = pre.color;
-		preColor.a = tempAlpha2;
+		preColor.a = 0;
 		pre.color = preColor;
 	}
 	
@@ -71,13 +69,11 @@ public class dialogue : MonoBehaviour {
 			if(Input.mousePosition.y > (Screen.height*0.6f))
 			if(Input.mousePosition.y < (Screen.height*0.6f+100))
 				{
-					int tempAlpha = 0;
 					Color tempColor = dialogueS[flag].color;
-					tempColor.a = tempAlpha;
+					tempColor.a = 0;
 					dialogueS[flag].color = tempColor;
-					float tempAlpha2 = 0.5f;
 					Color tempColor2 = dialogueS[(flag+1)].color;
-					tempColor2.a = tempAlpha2;
+					tempColor2.a = 0.5f;
 					dialogueS[(flag+1)].color = tempColor2;
 					flag++;
 				}
@@ -89,41 +85,35 @@ public class dialogue : MonoBehaviour {
 			if(Input.mousePosition.y > (Screen.height*0.6f))
 			if(Input.mousePosition.y < (Screen.height*0.6f+100))
 				{
-					int tempAlpha = 0;
 					Color tempColor = dialogueS[flag].color;
-					tempColor.a = tempAlpha;
+					tempColor.a = 0;
 					dialogueS[flag].color = tempColor;
-					float tempAlpha2 = 0.5f;
 					Color tempColor2 = dialogueS[(flag-1)].color;
-					tempColor2.a = tempAlpha2;
+					tempColor2.a = 0.5f;
 					dialogueS[(flag-1)].color = tempColor2;
 					flag--;
 				}
 				
 			// next
 			if(flag == dialogueCounter-1){
-				int tempAlpha = 0;
 				Color nextColor = next.color;
-				nextColor.a = tempAlpha;
+				nextColor.a = 0;
 				next.color = nextColor;
 			}
 			else{
-				float tempAlpha = 0.5f;
 				Color nextColor = next.color;
-				nextColor.a = tempAlpha;
+				nextColor.a = 0.5f;
 				next.color = nextColor;
 			}
 			// pre
 			if(flag == 0){
-				int tempAlpha = 0;
 				Color preColor = pre.color;
-				preColor.a = tempAlpha;
+				preColor.a = 0;
 				pre.color = preColor;
 			}
 			else{
-				float tempAlpha = 0.5f;
 				Color preColor = pre.color;
-				preColor.a = tempAlpha;
+				preColor.a = 0.5f;
 				pre.color = preColor;
 			}
 			// close
@@ -143,9 +133,8 @@ public class dialogue : MonoBehaviour {
 	public void VisibleControl(){
 		if(visible==1){
 			for(int i=0; i<dialogueCounter; i++){
-				int tempAlpha = 0;
 				Color tempColor = dialogueS[i].color;
-				tempColor.a = tempAlpha;
+				tempColor.a = 0;
 				dialogueS[i].color = tempColor;
 			}
 			
@@ -161,15 +150,13 @@ public class dialogue : MonoBehaviour {
 			close.color = closeColor;
 		}
 		if(visible==0){
-			float tempAlpha = 0.5f;
 			Color firstColor = dialogueS[0].color;
-			firstColor.a = tempAlpha;
+			firstColor.a = 0.5f;
 			dialogueS[0].color = firstColor;
 
 			for(int i=1; i<dialogueCounter; i++){
-				int tempAlpha2 = 0;
 				Color tempColor = dialogueS[i].color;
-				tempColor.a = tempAlpha2;
+				tempColor.a = 0;
 				dialogueS[i].color = tempColor;
 			}
 			

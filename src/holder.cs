@@ -49,13 +49,12 @@ public class holder : UnityEngine.MonoBehaviour
 	{
 		holdicon = UnityEngine.GameObject.Find("hold");
 		{
-			int color2A = 0;
 			object color2Value;
 			object guiTextureValue2;
 			// Color is a struct, so the boxed value read here is a copy. Setting "a" on it alone
 			// would not reach the icon.
 			color2Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue2 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color2Value, "a", color2A);
+			RuntimeServices.SetProperty(color2Value, "a", 0);
 			// Writes the changed copy back through guiTexture to holdicon. Without this step the
 			// alpha change is lost.
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue2, "color", color2Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue2) });
@@ -70,29 +69,26 @@ public class holder : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag2P = true;
 		// GetKeyDown is true for one frame per press. The else-if keeps a single press from
 		// switching grab mode on and straight back off.
-		if (UnityEngine.Input.GetKeyDown("h") == flag2P && !flag)
+		if (UnityEngine.Input.GetKeyDown("h") && !flag)
 		{
 			flag = true;
 			// A half-visible icon shows that grab mode is on. Alpha 0 hides it again in the branch
 			// below.
-			float color3A = 0.5f;
 			object color3Value;
 			object guiTextureValue3;
 			color3Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue3 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color3Value, "a", color3A);
+			RuntimeServices.SetProperty(color3Value, "a", 0.5f);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue3, "color", color3Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue3) });
 		}
-		else if (UnityEngine.Input.GetKeyDown("h") == flag2P && flag == flag2P)
+		else if (UnityEngine.Input.GetKeyDown("h") && flag)
 		{
 			flag = false;
-			int color4A = 0;
 			object color4Value;
 			object guiTextureValue4;
 			color4Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue4 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color4Value, "a", color4A);
+			RuntimeServices.SetProperty(color4Value, "a", 0);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue4, "color", color4Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue4) });
 		}
 		// Poses the held object only while roleMove reports a hold and the object is still
@@ -136,8 +132,7 @@ public class holder : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionEnter(UnityEngine.Collision collision)
 	{
-		bool flag5P = true;
-		if (flag == flag5P)
+		if (flag)
 		{
 			// targetHolder must not exceed 30, the length of targetS.
 			for (int index = 0; index < targetHolder; index++)

@@ -69,20 +69,18 @@ public class holderPlus : UnityEngine.MonoBehaviour
 		// Resets the shared fade timer so the first fade-in starts from zero alpha.
 		timeLeft = fadeSpeed;
 		{
-			int missionAlpha = 0;
 			UnityEngine.Color missionColor;
 			// Here the Color copy is assigned back directly, so no propagation step is needed.
 			missionColor = this.missionA.guiTexture.color;
-			missionColor.a = missionAlpha;
+			missionColor.a = 0;
 			this.missionA.guiTexture.color = missionColor;
 		}
 		holdicon = UnityEngine.GameObject.Find("hold");
 		{
-			int color6A = 0;
 			object color6Value;
 			object guiTextureValue8;
 			color6Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue8 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color6Value, "a", color6A);
+			RuntimeServices.SetProperty(color6Value, "a", 0);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue8, "color", color6Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue8) });
 		}
 		// Ordinary targets go in targetS and mission targets in targetA. Both are fixed at Start.
@@ -92,32 +90,29 @@ public class holderPlus : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool boolA7 = true;
-		if (UnityEngine.Input.GetKeyDown("h") == boolA7 && !flag)
+		if (UnityEngine.Input.GetKeyDown("h") && !flag)
 		{
 			flag = true;
-			float color7A = 0.5f;
 			object color7Value;
 			object guiTextureValue9;
 			color7Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue9 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color7Value, "a", color7A);
+			RuntimeServices.SetProperty(color7Value, "a", 0.5f);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue9, "color", color7Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue9) });
 		}
-		else if (UnityEngine.Input.GetKeyDown("h") == boolA7 && flag == boolA7)
+		else if (UnityEngine.Input.GetKeyDown("h") && flag)
 		{
 			flag = false;
-			int color10iA = 0;
 			object color10Value;
 			object guiTextureValue11;
 			color10Value = UnityScript.Lang.UnityRuntimeServices.GetProperty(guiTextureValue11 = UnityScript.Lang.UnityRuntimeServices.GetProperty(holdicon, "guiTexture"), "color");
-			RuntimeServices.SetProperty(color10Value, "a", color10iA);
+			RuntimeServices.SetProperty(color10Value, "a", 0);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(guiTextureValue11, "color", color10Value), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(holdicon, "guiTexture", guiTextureValue11) });
 		}
 		if (RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(GetComponent("roleMove"), "hold"), true))
 		{
 			// holdNormal and holdTarget record which array the held object came from, so only that
 			// one is posed.
-			if (holdNormal == boolA7 && RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetS", new object[] { targetNumber }), "transform"), "parent")) && RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetS", new object[] { targetNumber }), "transform"), "parent"), transform))
+			if (holdNormal && RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetS", new object[] { targetNumber }), "transform"), "parent")) && RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetS", new object[] { targetNumber }), "transform"), "parent"), transform))
 			{
 				{
 					UnityEngine.Vector3 valueC = new UnityEngine.Vector3(0, 90, 0);
@@ -136,7 +131,7 @@ public class holderPlus : UnityEngine.MonoBehaviour
 			}
 			// A mission target is tilted 90 degrees about z instead of y. Its slot is checked for
 			// null before its transform is read.
-			if (holdTarget == boolA7 && RuntimeServices.ToBool(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber })) && RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber }), "transform"), "parent")) && RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber }), "transform"), "parent"), transform))
+			if (holdTarget && RuntimeServices.ToBool(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber })) && RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber }), "transform"), "parent")) && RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(this, "targetA", new object[] { targetANumber }), "transform"), "parent"), transform))
 			{
 				{
 					UnityEngine.Vector3 valueE = new UnityEngine.Vector3(0, 0, 90);
@@ -167,7 +162,7 @@ public class holderPlus : UnityEngine.MonoBehaviour
 		}
 		// Runs the mission notice after a mission target is grabbed. flagA lags hitA, so each grab
 		// starts exactly one fade cycle.
-		if (hiterA == boolA7)
+		if (hiterA)
 		{
 			// Example: flagA starts at 1 and the first grab makes hitA 1, so the notice fades in.
 			if (flagA == hitA)
@@ -200,8 +195,7 @@ public class holderPlus : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionEnter(UnityEngine.Collision collision)
 	{
-		bool boolA15 = true;
-		if (flag == boolA15)
+		if (flag)
 		{
 			int index = 0;
 			for (; index < targetHolder; index++)

@@ -85,21 +85,18 @@ public class holderPlus2 : UnityEngine.MonoBehaviour
     public virtual void  Start ()
     {
         this.timeLeft = this.fadeSpeed;
-        int num3 = 0;
         // Color is a value type, so the alpha is changed on a copy and the copy is written back;
         // setting the alpha on the copy alone would not reach the texture.
         UnityEngine.Color color = this.missionA.guiTexture.color;
-        color.a = num3;
+        color.a = 0;
         this.missionA.guiTexture.color = color;
-        int num4 = 0;
         UnityEngine.Color color3 = this.missionB.guiTexture.color;
-        color3.a = num4;
+        color3.a = 0;
         this.missionB.guiTexture.color = color3;
         this.holdicon = UnityEngine.GameObject.Find("hold");
-        int alpha = 0;
         object obj2 = UnityRuntimeServices.GetProperty(this.holdicon, "guiTexture");
         object obj3 = UnityRuntimeServices.GetProperty(obj2, "color");
-        RuntimeServices.SetProperty(obj3, "a", alpha);
+        RuntimeServices.SetProperty(obj3, "a", 0);
         // The icon is reached through late-bound property access, so the changed color copy has to
         // be written back into guiTexture and then into the icon by this propagation step; without
         // it the alpha change is lost.
@@ -124,19 +121,17 @@ public class holderPlus2 : UnityEngine.MonoBehaviour
         {
             this.flag = true;
             // A half-transparent icon marks carry mode as on; alpha 0 marks it off.
-            float onAlpha = 0.5f;
             object icon = UnityRuntimeServices.GetProperty(this.holdicon, "guiTexture");
             object iconColor = UnityRuntimeServices.GetProperty(icon, "color");
-            RuntimeServices.SetProperty(iconColor, "a", onAlpha);
+            RuntimeServices.SetProperty(iconColor, "a", 0.5f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(icon, "color", iconColor), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.holdicon, "guiTexture", icon) });
         }
         else if (UnityEngine.Input.GetKeyDown("h") == true && this.flag == true)
         {
             this.flag = false;
-            int offAlpha = 0;
             object icon = UnityRuntimeServices.GetProperty(this.holdicon, "guiTexture");
             object iconColor = UnityRuntimeServices.GetProperty(icon, "color");
-            RuntimeServices.SetProperty(iconColor, "a", offAlpha);
+            RuntimeServices.SetProperty(iconColor, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(icon, "color", iconColor), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.holdicon, "guiTexture", icon) });
         }
         // The pose is reapplied every frame while roleMove reports a hold, and only for the group

@@ -13,12 +13,9 @@ public class loader3 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        float alpha = 0;
         UnityEngine.Color color = image.color;
-        float assignedAlpha;
-        color.a = assignedAlpha = alpha;
-        UnityEngine.Color assignedColor;
-        image.color = assignedColor = color;
+        color.a = 0;
+        image.color = color;
     }
     
     public virtual void Update()
@@ -35,10 +32,8 @@ public class loader3 : UnityEngine.MonoBehaviour
                 float t = timeLeft / fadeSpeed;
                 float alpha = 0.5F - t;
                 UnityEngine.Color color = image.color;
-                float assignedAlpha;
-                color.a = assignedAlpha = alpha;
-                UnityEngine.Color assignedColor;
-                image.color = assignedColor = color;
+                color.a = alpha;
+                image.color = color;
             }
             else
             {
@@ -56,10 +51,8 @@ public class loader3 : UnityEngine.MonoBehaviour
                 // half of fadeSpeed.
                 float alpha = t - 0.5F;
                 UnityEngine.Color color = image.color;
-                float assignedAlpha;
-                color.a = assignedAlpha = alpha;
-                UnityEngine.Color assignedColor;
-                image.color = assignedColor = color;
+                color.a = alpha;
+                image.color = color;
             }
             else
             {

@@ -171,19 +171,17 @@ public class map : MonoBehaviour
         a = 0;
         while (a < baseCounter)
         {
-            int hiddenAlphaU = 0;
             object iconU = baseIconU[a];
             object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
             object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-            RuntimeServices.SetProperty(colorU, "a", hiddenAlphaU);
+            RuntimeServices.SetProperty(colorU, "a", 0);
             // Color is a struct. The changed alpha has to be written back through both the texture
             // and the icon, innermost first.
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU), new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU) });
-            int hiddenAlphaB = 0;
             object iconB = baseIconB[a];
             object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
             object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-            RuntimeServices.SetProperty(colorB, "a", hiddenAlphaB);
+            RuntimeServices.SetProperty(colorB, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB), new UnityRuntimeServices.MemberValueTypeChange(iconB, "guiTexture", textureB) });
             checked { ++a; }
         }
@@ -209,17 +207,15 @@ public class map : MonoBehaviour
         // touched.
         while (a < targetCounter)
         {
-            int hiddenAlphaU = 0;
             object iconU = targetIconU[a];
             object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
             object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-            RuntimeServices.SetProperty(colorU, "a", hiddenAlphaU);
+            RuntimeServices.SetProperty(colorU, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU), new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU) });
-            int hiddenAlphaB = 0;
             object iconB = targetIconB[a];
             object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
             object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-            RuntimeServices.SetProperty(colorB, "a", hiddenAlphaB);
+            RuntimeServices.SetProperty(colorB, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB), new UnityRuntimeServices.MemberValueTypeChange(iconB, "guiTexture", textureB) });
             checked { ++a; }
         }
@@ -243,17 +239,15 @@ public class map : MonoBehaviour
         a = 0;
         while (a < shipCounter)
         {
-            int hiddenAlphaU = 0;
             object iconU = shipIconU[a];
             object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
             object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-            RuntimeServices.SetProperty(colorU, "a", hiddenAlphaU);
+            RuntimeServices.SetProperty(colorU, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU), new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU) });
-            int hiddenAlphaB = 0;
             object iconB = shipIconB[a];
             object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
             object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-            RuntimeServices.SetProperty(colorB, "a", hiddenAlphaB);
+            RuntimeServices.SetProperty(colorB, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB), new UnityRuntimeServices.MemberValueTypeChange(iconB, "guiTexture", textureB) });
             checked { ++a; }
         }
@@ -285,17 +279,15 @@ public class map : MonoBehaviour
             }
             else
             {
-                int hiddenAlphaU = 0;
                 object iconU = targetIconU[a];
                 object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
                 object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-                RuntimeServices.SetProperty(colorU, "a", hiddenAlphaU);
+                RuntimeServices.SetProperty(colorU, "a", 0);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU), new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU) });
-                int hiddenAlphaB = 0;
                 object iconB = targetIconB[a];
                 object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
                 object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-                RuntimeServices.SetProperty(colorB, "a", hiddenAlphaB);
+                RuntimeServices.SetProperty(colorB, "a", 0);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB),
@@ -323,20 +315,18 @@ public class map : MonoBehaviour
         if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.role, "transform"), "position"), "y"), UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(stuff, "transform"), "position"), "y"))))
         {
             // Shown icons are drawn half transparent, never fully opaque.
-            float shownAlpha = 0.5f;
             object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
             object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-            RuntimeServices.SetProperty(colorU, "a", shownAlpha);
+            RuntimeServices.SetProperty(colorU, "a", 0.5f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU),
 				new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU)
 			});
             // Exactly one icon of the pair is visible after this branch. The other is forced to 0.
-            int hiddenAlpha = 0;
             object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
             object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-            RuntimeServices.SetProperty(colorB, "a", hiddenAlpha);
+            RuntimeServices.SetProperty(colorB, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB),
@@ -345,19 +335,17 @@ public class map : MonoBehaviour
         }
         else
         {
-            int hiddenAlpha = 0;
             object textureU = UnityRuntimeServices.GetProperty(iconU, "guiTexture");
             object colorU = UnityRuntimeServices.GetProperty(textureU, "color");
-            RuntimeServices.SetProperty(colorU, "a", hiddenAlpha);
+            RuntimeServices.SetProperty(colorU, "a", 0);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(textureU, "color", colorU),
 				new UnityRuntimeServices.MemberValueTypeChange(iconU, "guiTexture", textureU)
 			});
-            float shownAlpha = 0.5f;
             object textureB = UnityRuntimeServices.GetProperty(iconB, "guiTexture");
             object colorB = UnityRuntimeServices.GetProperty(textureB, "color");
-            RuntimeServices.SetProperty(colorB, "a", shownAlpha);
+            RuntimeServices.SetProperty(colorB, "a", 0.5f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(textureB, "color", colorB),

@@ -160,11 +160,11 @@ public class missionF1 : MonoBehaviour
 		// Color is a struct, so alpha is changed on a copy and the copy is written back; setting
 		// the field directly on the property would not compile.
 		Color color = mission.guiTexture.color;
-		float num = color.a = 0f;
-		Color color2 = (mission.guiTexture.color = color);
+		color.a = 0f;
+		mission.guiTexture.color = color;
 		Color color3 = missionS.guiTexture.color;
-		float num2 = color3.a = 0f;
-		Color color4 = (missionS.guiTexture.color = color3);
+		color3.a = 0f;
+		missionS.guiTexture.color = color3;
 		logo = GameObject.Find("targetCounter");
 		logoS = GameObject.Find("targetSCounter");
 		over = GameObject.Find("over");
@@ -187,20 +187,18 @@ public class missionF1 : MonoBehaviour
 			new UnityRuntimeServices.MemberValueTypeChange(property, "color", property2),
 			new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", property)
 		});
-		float a2 = 0f;
 		object property3 = UnityRuntimeServices.GetProperty(backmenu2, "guiTexture");
 		object property4 = UnityRuntimeServices.GetProperty(property3, "color");
-		RuntimeServices.SetProperty(property4, "a", a2);
+		RuntimeServices.SetProperty(property4, "a", 0f);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(property3, "color", property4),
 			new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", property3)
 		});
-		float a3 = 0f;
 		object property5 = UnityRuntimeServices.GetProperty(counter, "guiText");
 		object property6 = UnityRuntimeServices.GetProperty(property5, "material");
 		object property7 = UnityRuntimeServices.GetProperty(property6, "color");
-		RuntimeServices.SetProperty(property7, "a", a3);
+		RuntimeServices.SetProperty(property7, "a", 0f);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[3]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(property6, "color", property7),
@@ -208,8 +206,8 @@ public class missionF1 : MonoBehaviour
 			new UnityRuntimeServices.MemberValueTypeChange(counter, "guiText", property5)
 		});
 		Color color5 = talk0.guiTexture.color;
-		float num3 = color5.a = 0f;
-		Color color6 = (talk0.guiTexture.color = color5);
+		color5.a = 0f;
+		talk0.guiTexture.color = color5;
 	}
 
 	public void Update()
@@ -327,14 +325,12 @@ public class missionF1 : MonoBehaviour
 		// frame it holds.
 		if (hitSuccess == checked(targetCounter + 1))
 		{
-			float num = 0.5f;
 			Color color = talk0.guiTexture.color;
-			float num2 = color.a = num;
-			Color color2 = (talk0.guiTexture.color = color);
-			float num3 = 0f;
+			color.a = 0.5f;
+			talk0.guiTexture.color = color;
 			Color color3 = talk6.guiTexture.color;
-			float num4 = color3.a = num3;
-			Color color4 = (talk6.guiTexture.color = color3);
+			color3.a = 0f;
+			talk6.guiTexture.color = color3;
 		}
 		// A shipCounter of 0 makes this true on the first frame and ends the game at once.
 		if (hit3 >= shipCounter)
@@ -342,29 +338,26 @@ public class missionF1 : MonoBehaviour
 			gameOver = true;
 			// Moves by zero, so it leaves the transform unchanged.
 			base.transform.Translate(0, 0, 0);
-			float overAlpha = 0.5f;
 			object property10 = UnityRuntimeServices.GetProperty(over, "guiTexture");
 			object property11 = UnityRuntimeServices.GetProperty(property10, "color");
-			RuntimeServices.SetProperty(property11, "a", overAlpha);
+			RuntimeServices.SetProperty(property11, "a", 0.5f);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(property10, "color", property11),
 				new UnityRuntimeServices.MemberValueTypeChange(over, "guiTexture", property10)
 			});
-			float a2 = 0.5f;
 			object property12 = UnityRuntimeServices.GetProperty(backmenu2, "guiTexture");
 			object property13 = UnityRuntimeServices.GetProperty(property12, "color");
-			RuntimeServices.SetProperty(property13, "a", a2);
+			RuntimeServices.SetProperty(property13, "a", 0.5f);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(property12, "color", property13),
 				new UnityRuntimeServices.MemberValueTypeChange(backmenu2, "guiTexture", property12)
 			});
-			int a3 = 1;
 			object property14 = UnityRuntimeServices.GetProperty(counter, "guiText");
 			object property15 = UnityRuntimeServices.GetProperty(property14, "material");
 			object property16 = UnityRuntimeServices.GetProperty(property15, "color");
-			RuntimeServices.SetProperty(property16, "a", a3);
+			RuntimeServices.SetProperty(property16, "a", 1);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[3]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(property15, "color", property16),

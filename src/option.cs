@@ -39,19 +39,17 @@ public class option : MonoBehaviour
 			new UnityRuntimeServices.MemberValueTypeChange(obj, "color", obj2),
 			new UnityRuntimeServices.MemberValueTypeChange(pause, "guiTexture", obj)
 		});
-		int a2 = 0;
 		object obj3 = UnityRuntimeServices.GetProperty(backmenu, "guiTexture");
 		object obj4 = UnityRuntimeServices.GetProperty(obj3, "color");
-		RuntimeServices.SetProperty(obj4, "a", a2);
+		RuntimeServices.SetProperty(obj4, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(obj3, "color", obj4),
 			new UnityRuntimeServices.MemberValueTypeChange(backmenu, "guiTexture", obj3)
 		});
-		int a3 = 0;
 		object obj5 = UnityRuntimeServices.GetProperty(backgame, "guiTexture");
 		object obj6 = UnityRuntimeServices.GetProperty(obj5, "color");
-		RuntimeServices.SetProperty(obj6, "a", a3);
+		RuntimeServices.SetProperty(obj6, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(obj5, "color", obj6),
@@ -78,19 +76,17 @@ public class option : MonoBehaviour
 					new UnityRuntimeServices.MemberValueTypeChange(obj, "color", obj2),
 					new UnityRuntimeServices.MemberValueTypeChange(pause, "guiTexture", obj)
 				});
-				float a2 = 0.5f;
 				object obj3 = UnityRuntimeServices.GetProperty(backmenu, "guiTexture");
 				object obj4 = UnityRuntimeServices.GetProperty(obj3, "color");
-				RuntimeServices.SetProperty(obj4, "a", a2);
+				RuntimeServices.SetProperty(obj4, "a", 0.5f);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj3, "color", obj4),
 					new UnityRuntimeServices.MemberValueTypeChange(backmenu, "guiTexture", obj3)
 				});
-				float a3 = 0.5f;
 				object obj5 = UnityRuntimeServices.GetProperty(backgame, "guiTexture");
 				object obj6 = UnityRuntimeServices.GetProperty(obj5, "color");
-				RuntimeServices.SetProperty(obj6, "a", a3);
+				RuntimeServices.SetProperty(obj6, "a", 0.5f);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj5, "color", obj6),
@@ -120,19 +116,17 @@ public class option : MonoBehaviour
 					new UnityRuntimeServices.MemberValueTypeChange(obj, "color", obj2),
 					new UnityRuntimeServices.MemberValueTypeChange(pause, "guiTexture", obj)
 				});
-				int a2 = 0;
 				object obj3 = UnityRuntimeServices.GetProperty(backmenu, "guiTexture");
 				object obj4 = UnityRuntimeServices.GetProperty(obj3, "color");
-				RuntimeServices.SetProperty(obj4, "a", a2);
+				RuntimeServices.SetProperty(obj4, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj3, "color", obj4),
 					new UnityRuntimeServices.MemberValueTypeChange(backmenu, "guiTexture", obj3)
 				});
-				int a3 = 0;
 				object obj5 = UnityRuntimeServices.GetProperty(backgame, "guiTexture");
 				object obj6 = UnityRuntimeServices.GetProperty(obj5, "color");
-				RuntimeServices.SetProperty(obj6, "a", a3);
+				RuntimeServices.SetProperty(obj6, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj5, "color", obj6),
@@ -163,19 +157,17 @@ public class option : MonoBehaviour
 					new UnityRuntimeServices.MemberValueTypeChange(obj, "color", obj2),
 					new UnityRuntimeServices.MemberValueTypeChange(pause, "guiTexture", obj)
 				});
-				int a2 = 0;
 				object obj3 = UnityRuntimeServices.GetProperty(backmenu, "guiTexture");
 				object obj4 = UnityRuntimeServices.GetProperty(obj3, "color");
-				RuntimeServices.SetProperty(obj4, "a", a2);
+				RuntimeServices.SetProperty(obj4, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj3, "color", obj4),
 					new UnityRuntimeServices.MemberValueTypeChange(backmenu, "guiTexture", obj3)
 				});
-				int a3 = 0;
 				object obj5 = UnityRuntimeServices.GetProperty(backgame, "guiTexture");
 				object obj6 = UnityRuntimeServices.GetProperty(obj5, "color");
-				RuntimeServices.SetProperty(obj6, "a", a3);
+				RuntimeServices.SetProperty(obj6, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(obj5, "color", obj6),

@@ -161,26 +161,23 @@ public class pointer : UnityEngine.MonoBehaviour
 		// copy back through guiTexture onto the GameObject; without it the alpha change would be
 		// lost. Every similar call below does the same for its own chain.
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t, "color", color), new UnityRuntimeServices.MemberValueTypeChange(o, "guiTexture", t) });
-		int alpha = 0;
 		object o2 = pointerTextS[0];
 		object t2 = UnityRuntimeServices.GetProperty(o2, "guiText");
 		object property = UnityRuntimeServices.GetProperty(t2, "material");
 		object color2 = UnityRuntimeServices.GetProperty(property, "color");
-		RuntimeServices.SetProperty(color2, "a", alpha);
+		RuntimeServices.SetProperty(color2, "a", 0);
 		// GUIText alpha lives on the material colour, one level deeper than for GUITexture. That
 		// is why the write-back chain here has three links: color, then material, then guiText.
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(property, "color", color2), new UnityRuntimeServices.MemberValueTypeChange(t2, "material", property), new UnityRuntimeServices.MemberValueTypeChange(o2, "guiText", t2) });
-		int x2 = 0;
 		object o3 = pointerXS[0];
 		object t3 = UnityRuntimeServices.GetProperty(o3, "guiTexture");
 		object color3 = UnityRuntimeServices.GetProperty(t3, "color");
-		RuntimeServices.SetProperty(color3, "a", x2);
+		RuntimeServices.SetProperty(color3, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t3, "color", color3), new UnityRuntimeServices.MemberValueTypeChange(o3, "guiTexture", t3) });
-		int x3 = 0;
 		object o4 = pointerX2S[0];
 		object t4 = UnityRuntimeServices.GetProperty(o4, "guiTexture");
 		object color4 = UnityRuntimeServices.GetProperty(t4, "color");
-		RuntimeServices.SetProperty(color4, "a", x3);
+		RuntimeServices.SetProperty(color4, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t4, "color", color4), new UnityRuntimeServices.MemberValueTypeChange(o4, "guiTexture", t4) });
 		// The loops start at 1 because slot 0 already holds the original object. A counter of 0 or
 		// 1 creates no clones.
@@ -196,11 +193,10 @@ public class pointer : UnityEngine.MonoBehaviour
 			object t5 = UnityRuntimeServices.GetProperty(g2, "guiTexture");
 			RuntimeServices.SetProperty(t5, "pixelInset", r);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(g2, "guiTexture", t5) });
-			int x4 = 0;
 			object o5 = pointerS[i];
 			object t6 = UnityRuntimeServices.GetProperty(o5, "guiTexture");
 			object color5 = UnityRuntimeServices.GetProperty(t6, "color");
-			RuntimeServices.SetProperty(color5, "a", x4);
+			RuntimeServices.SetProperty(color5, "a", 0);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t6, "color", color5), new UnityRuntimeServices.MemberValueTypeChange(o5, "guiTexture", t6) });
 			pointerTextS[i] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("pointerText"), new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
 			UnityEngine.Vector2 vector = new UnityEngine.Vector2(-5.5f, -5.5f);
@@ -208,12 +204,11 @@ public class pointer : UnityEngine.MonoBehaviour
 			object t7 = UnityRuntimeServices.GetProperty(g4, "guiText");
 			RuntimeServices.SetProperty(t7, "pixelOffset", vector);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(g4, "guiText", t7) });
-			int a2 = 0;
 			object o6 = pointerTextS[i];
 			object t8 = UnityRuntimeServices.GetProperty(o6, "guiText");
 			object property2 = UnityRuntimeServices.GetProperty(t8, "material");
 			object color6 = UnityRuntimeServices.GetProperty(property2, "color");
-			RuntimeServices.SetProperty(color6, "a", a2);
+			RuntimeServices.SetProperty(color6, "a", 0);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(property2, "color", color6), new UnityRuntimeServices.MemberValueTypeChange(t8, "material", property2), new UnityRuntimeServices.MemberValueTypeChange(o6, "guiText", t8) });
 		}
 		for (i = 1; i < pointerXCounter; i = checked(i + 1))
@@ -225,11 +220,10 @@ public class pointer : UnityEngine.MonoBehaviour
 			object t9 = UnityRuntimeServices.GetProperty(g6, "guiTexture");
 			RuntimeServices.SetProperty(t9, "pixelInset", r2);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(g6, "guiTexture", t9) });
-			int x5 = 0;
 			object o7 = pointerXS[i];
 			object t10 = UnityRuntimeServices.GetProperty(o7, "guiTexture");
 			object color7 = UnityRuntimeServices.GetProperty(t10, "color");
-			RuntimeServices.SetProperty(color7, "a", x5);
+			RuntimeServices.SetProperty(color7, "a", 0);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t10, "color", color7), new UnityRuntimeServices.MemberValueTypeChange(o7, "guiTexture", t10) });
 		}
 		for (i = 1; i < pointerX2Counter; i = checked(i + 1))
@@ -240,11 +234,10 @@ public class pointer : UnityEngine.MonoBehaviour
 			object t11 = UnityRuntimeServices.GetProperty(g8, "guiTexture");
 			RuntimeServices.SetProperty(t11, "pixelInset", r3);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(g8, "guiTexture", t11) });
-			int x6 = 0;
 			object o8 = pointerX2S[i];
 			object t12 = UnityRuntimeServices.GetProperty(o8, "guiTexture");
 			object color8 = UnityRuntimeServices.GetProperty(t12, "color");
-			RuntimeServices.SetProperty(color8, "a", x6);
+			RuntimeServices.SetProperty(color8, "a", 0);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t12, "color", color8), new UnityRuntimeServices.MemberValueTypeChange(o8, "guiTexture", t12) });
 		}
 	}
@@ -274,18 +267,16 @@ public class pointer : UnityEngine.MonoBehaviour
 				{
 					// Visible markers are drawn at half alpha, while the label further down uses
 					// full alpha.
-					float num = 0.5f;
 					object o = pointerS[i];
 					object t = UnityRuntimeServices.GetProperty(o, "guiTexture");
 					object color = UnityRuntimeServices.GetProperty(t, "color");
-					RuntimeServices.SetProperty(color, "a", num);
+					RuntimeServices.SetProperty(color, "a", 0.5f);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t, "color", color), new UnityRuntimeServices.MemberValueTypeChange(o, "guiTexture", t) });
-					int num2 = 1;
 					object o2 = pointerTextS[i];
 					object t2 = UnityRuntimeServices.GetProperty(o2, "guiText");
 					object property = UnityRuntimeServices.GetProperty(t2, "material");
 					object color2 = UnityRuntimeServices.GetProperty(property, "color");
-					RuntimeServices.SetProperty(color2, "a", num2);
+					RuntimeServices.SetProperty(color2, "a", 1);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(property, "color", color2), new UnityRuntimeServices.MemberValueTypeChange(t2, "material", property), new UnityRuntimeServices.MemberValueTypeChange(o2, "guiText", t2) });
 					UnityEngine.Rect r = new UnityEngine.Rect(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(screenPosition, "x"), 5.5f)), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(screenPosition, "y"), 5.5f)), 11f, 11f);
 					object o3 = pointerS[i];
@@ -321,11 +312,10 @@ public class pointer : UnityEngine.MonoBehaviour
 							object t6 = UnityRuntimeServices.GetProperty(o6, "guiTexture");
 							RuntimeServices.SetProperty(t6, "pixelInset", r2);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o6, "guiTexture", t6) });
-							float num3 = 0.5f;
 							object o7 = pointerXS[i];
 							object t7 = UnityRuntimeServices.GetProperty(o7, "guiTexture");
 							object color3 = UnityRuntimeServices.GetProperty(t7, "color");
-							RuntimeServices.SetProperty(color3, "a", num3);
+							RuntimeServices.SetProperty(color3, "a", 0.5f);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t7, "color", color3), new UnityRuntimeServices.MemberValueTypeChange(o7, "guiTexture", t7) });
 						}
 						else
@@ -333,11 +323,10 @@ public class pointer : UnityEngine.MonoBehaviour
 							// The ring is hidden explicitly whenever the test fails. Otherwise it
 							// would stay at its last position once the target moved away or out of
 							// range.
-							int num4 = 0;
 							object o8 = pointerXS[i];
 							object t8 = UnityRuntimeServices.GetProperty(o8, "guiTexture");
 							object color4 = UnityRuntimeServices.GetProperty(t8, "color");
-							RuntimeServices.SetProperty(color4, "a", num4);
+							RuntimeServices.SetProperty(color4, "a", 0);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t8, "color", color4), new UnityRuntimeServices.MemberValueTypeChange(o8, "guiTexture", t8) });
 						}
 					}
@@ -355,20 +344,18 @@ public class pointer : UnityEngine.MonoBehaviour
 							object t9 = UnityRuntimeServices.GetProperty(o9, "guiTexture");
 							RuntimeServices.SetProperty(t9, "pixelInset", r3);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o9, "guiTexture", t9) });
-							float num5 = 0.5f;
 							object o10 = pointerX2S[checked(i - pointerXCounter)];
 							object t10 = UnityRuntimeServices.GetProperty(o10, "guiTexture");
 							object color5 = UnityRuntimeServices.GetProperty(t10, "color");
-							RuntimeServices.SetProperty(color5, "a", num5);
+							RuntimeServices.SetProperty(color5, "a", 0.5f);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t10, "color", color5), new UnityRuntimeServices.MemberValueTypeChange(o10, "guiTexture", t10) });
 						}
 						else
 						{
-							int num6 = 0;
 							object o11 = pointerX2S[checked(i - pointerXCounter)];
 							object t11 = UnityRuntimeServices.GetProperty(o11, "guiTexture");
 							object color6 = UnityRuntimeServices.GetProperty(t11, "color");
-							RuntimeServices.SetProperty(color6, "a", num6);
+							RuntimeServices.SetProperty(color6, "a", 0);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t11, "color", color6), new UnityRuntimeServices.MemberValueTypeChange(o11, "guiTexture", t11) });
 						}
 					}
@@ -377,35 +364,31 @@ public class pointer : UnityEngine.MonoBehaviour
 				{
 					// Hidden overlays keep their last pixelInset and offset; only alpha changes.
 					// They are moved again once the target is back in front of the camera.
-					int num7 = 0;
 					object o12 = pointerS[i];
 					object t12 = UnityRuntimeServices.GetProperty(o12, "guiTexture");
 					object color7 = UnityRuntimeServices.GetProperty(t12, "color");
-					RuntimeServices.SetProperty(color7, "a", num7);
+					RuntimeServices.SetProperty(color7, "a", 0);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t12, "color", color7), new UnityRuntimeServices.MemberValueTypeChange(o12, "guiTexture", t12) });
-					int num8 = 0;
 					object o13 = pointerTextS[i];
 					object t13 = UnityRuntimeServices.GetProperty(o13, "guiText");
 					object property2 = UnityRuntimeServices.GetProperty(t13, "material");
 					object color8 = UnityRuntimeServices.GetProperty(property2, "color");
-					RuntimeServices.SetProperty(color8, "a", num8);
+					RuntimeServices.SetProperty(color8, "a", 0);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(property2, "color", color8), new UnityRuntimeServices.MemberValueTypeChange(t13, "material", property2), new UnityRuntimeServices.MemberValueTypeChange(o13, "guiText", t13) });
 					if (i < pointerXCounter)
 					{
-						int num9 = 0;
 						object o14 = pointerXS[i];
 						object t14 = UnityRuntimeServices.GetProperty(o14, "guiTexture");
 						object color9 = UnityRuntimeServices.GetProperty(t14, "color");
-						RuntimeServices.SetProperty(color9, "a", num9);
+						RuntimeServices.SetProperty(color9, "a", 0);
 						UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t14, "color", color9), new UnityRuntimeServices.MemberValueTypeChange(o14, "guiTexture", t14) });
 					}
 					if (i >= pointerXCounter && i < checked(pointerXCounter + pointerX2Counter))
 					{
-						int num10 = 0;
 						object o15 = pointerX2S[checked(i - pointerXCounter)];
 						object t15 = UnityRuntimeServices.GetProperty(o15, "guiTexture");
 						object color10 = UnityRuntimeServices.GetProperty(t15, "color");
-						RuntimeServices.SetProperty(color10, "a", num10);
+						RuntimeServices.SetProperty(color10, "a", 0);
 						UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t15, "color", color10), new UnityRuntimeServices.MemberValueTypeChange(o15, "guiTexture", t15) });
 					}
 				}
@@ -414,35 +397,31 @@ public class pointer : UnityEngine.MonoBehaviour
 			{
 				// Empty slots hide the same set of overlays as a target behind the camera. This
 				// keeps a marker from lingering after its target is removed.
-				int num11 = 0;
 				object o16 = pointerS[i];
 				object t16 = UnityRuntimeServices.GetProperty(o16, "guiTexture");
 				object color11 = UnityRuntimeServices.GetProperty(t16, "color");
-				RuntimeServices.SetProperty(color11, "a", num11);
+				RuntimeServices.SetProperty(color11, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t16, "color", color11), new UnityRuntimeServices.MemberValueTypeChange(o16, "guiTexture", t16) });
-				int num12 = 0;
 				object o17 = pointerTextS[i];
 				object t17 = UnityRuntimeServices.GetProperty(o17, "guiText");
 				object property3 = UnityRuntimeServices.GetProperty(t17, "material");
 				object color12 = UnityRuntimeServices.GetProperty(property3, "color");
-				RuntimeServices.SetProperty(color12, "a", num12);
+				RuntimeServices.SetProperty(color12, "a", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(property3, "color", color12), new UnityRuntimeServices.MemberValueTypeChange(t17, "material", property3), new UnityRuntimeServices.MemberValueTypeChange(o17, "guiText", t17) });
 				if (i < pointerXCounter)
 				{
-					int num13 = 0;
 					object o18 = pointerXS[i];
 					object t18 = UnityRuntimeServices.GetProperty(o18, "guiTexture");
 					object color13 = UnityRuntimeServices.GetProperty(t18, "color");
-					RuntimeServices.SetProperty(color13, "a", num13);
+					RuntimeServices.SetProperty(color13, "a", 0);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t18, "color", color13), new UnityRuntimeServices.MemberValueTypeChange(o18, "guiTexture", t18) });
 				}
 				if (i >= pointerXCounter && i < checked(pointerXCounter + pointerX2Counter))
 				{
-					int num14 = 0;
 					object o19 = pointerX2S[checked(i - pointerXCounter)];
 					object t19 = UnityRuntimeServices.GetProperty(o19, "guiTexture");
 					object color14 = UnityRuntimeServices.GetProperty(t19, "color");
-					RuntimeServices.SetProperty(color14, "a", num14);
+					RuntimeServices.SetProperty(color14, "a", 0);
 					UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(t19, "color", color14), new UnityRuntimeServices.MemberValueTypeChange(o19, "guiTexture", t19) });
 				}
 			}

@@ -44,10 +44,9 @@ public class superCamera : MonoBehaviour
 		camera2 = GameObject.Find("camera2");
 		camera3 = GameObject.Find("camera3");
 		// Icons camera2 and camera3 start hidden, to match the starting mode 0.
-		int num = 0;
 		object guiTexture = UnityRuntimeServices.GetProperty(camera2, "guiTexture");
 		object color = UnityRuntimeServices.GetProperty(guiTexture, "color");
-		RuntimeServices.SetProperty(color, "a", num);
+		RuntimeServices.SetProperty(color, "a", 0);
 		// Color is a value type, so the alpha is set on a copy; these writes store it back into
 		// guiTexture and then into camera2, innermost first, or the change is lost.
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
@@ -55,10 +54,9 @@ public class superCamera : MonoBehaviour
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture, "color", color),
 			new UnityRuntimeServices.MemberValueTypeChange(camera2, "guiTexture", guiTexture)
 		});
-		int num2 = 0;
 		object guiTexture2 = UnityRuntimeServices.GetProperty(camera3, "guiTexture");
 		object color2 = UnityRuntimeServices.GetProperty(guiTexture2, "color");
-		RuntimeServices.SetProperty(color2, "a", num2);
+		RuntimeServices.SetProperty(color2, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture2, "color", color2),
@@ -114,28 +112,25 @@ public class superCamera : MonoBehaviour
 		transform.rotation = rotation;
 		transform.position = position;   // 设置摄像位置（相对于玩家）
 		// Mode 0 marks icon camera1 and hides the other two.
-		float num7 = 0.5f;
 		object guiTexture = UnityRuntimeServices.GetProperty(camera1, "guiTexture");
 		object color = UnityRuntimeServices.GetProperty(guiTexture, "color");
-		RuntimeServices.SetProperty(color, "a", num7);
+		RuntimeServices.SetProperty(color, "a", 0.5f);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture, "color", color),
 			new UnityRuntimeServices.MemberValueTypeChange(camera1, "guiTexture", guiTexture)
 		});
-		int num8 = 0;
 		object guiTexture2 = UnityRuntimeServices.GetProperty(camera2, "guiTexture");
 		object color2 = UnityRuntimeServices.GetProperty(guiTexture2, "color");
-		RuntimeServices.SetProperty(color2, "a", num8);
+		RuntimeServices.SetProperty(color2, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture2, "color", color2),
 			new UnityRuntimeServices.MemberValueTypeChange(camera2, "guiTexture", guiTexture2)
 		});
-		int num9 = 0;
 		object guiTexture3 = UnityRuntimeServices.GetProperty(camera3, "guiTexture");
 		object color3 = UnityRuntimeServices.GetProperty(guiTexture3, "color");
-		RuntimeServices.SetProperty(color3, "a", num9);
+		RuntimeServices.SetProperty(color3, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture3, "color", color3),
@@ -162,29 +157,26 @@ public class superCamera : MonoBehaviour
 		position.y = num4;
 		transform.position = position;
 		transform.LookAt(target);
-		int num5 = 0;
 		object guiTexture = UnityRuntimeServices.GetProperty(camera1, "guiTexture");
 		object color = UnityRuntimeServices.GetProperty(guiTexture, "color");
-		RuntimeServices.SetProperty(color, "a", num5);
+		RuntimeServices.SetProperty(color, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture, "color", color),
 			new UnityRuntimeServices.MemberValueTypeChange(camera1, "guiTexture", guiTexture)
 		});
 		// Mode 1 marks icon camera2.
-		float num6 = 0.5f;
 		object guiTexture2 = UnityRuntimeServices.GetProperty(camera2, "guiTexture");
 		object color2 = UnityRuntimeServices.GetProperty(guiTexture2, "color");
-		RuntimeServices.SetProperty(color2, "a", num6);
+		RuntimeServices.SetProperty(color2, "a", 0.5f);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture2, "color", color2),
 			new UnityRuntimeServices.MemberValueTypeChange(camera2, "guiTexture", guiTexture2)
 		});
-		int num7 = 0;
 		object guiTexture3 = UnityRuntimeServices.GetProperty(camera3, "guiTexture");
 		object color3 = UnityRuntimeServices.GetProperty(guiTexture3, "color");
-		RuntimeServices.SetProperty(color3, "a", num7);
+		RuntimeServices.SetProperty(color3, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture3, "color", color3),
@@ -234,29 +226,26 @@ public class superCamera : MonoBehaviour
 		Vector3 position = rotation * new Vector3(0f, 0f, -distance) + target.position;
 		transform.rotation = rotation;
 		transform.position = position;
-		int num = 0;
 		object guiTexture = UnityRuntimeServices.GetProperty(camera1, "guiTexture");
 		object color = UnityRuntimeServices.GetProperty(guiTexture, "color");
-		RuntimeServices.SetProperty(color, "a", num);
+		RuntimeServices.SetProperty(color, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture, "color", color),
 			new UnityRuntimeServices.MemberValueTypeChange(camera1, "guiTexture", guiTexture)
 		});
-		int num2 = 0;
 		object guiTexture2 = UnityRuntimeServices.GetProperty(camera2, "guiTexture");
 		object color2 = UnityRuntimeServices.GetProperty(guiTexture2, "color");
-		RuntimeServices.SetProperty(color2, "a", num2);
+		RuntimeServices.SetProperty(color2, "a", 0);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture2, "color", color2),
 			new UnityRuntimeServices.MemberValueTypeChange(camera2, "guiTexture", guiTexture2)
 		});
 		// Mode 2 marks icon camera3.
-		float num3 = 0.5f;
 		object guiTexture3 = UnityRuntimeServices.GetProperty(camera3, "guiTexture");
 		object color3 = UnityRuntimeServices.GetProperty(guiTexture3, "color");
-		RuntimeServices.SetProperty(color3, "a", num3);
+		RuntimeServices.SetProperty(color3, "a", 0.5f);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(guiTexture3, "color", color3),
