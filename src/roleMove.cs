@@ -41,11 +41,11 @@ public class roleMove : MonoBehaviour
 
 	private object sparkS;
 
-	private float i;
+	private float rampSpeed;
 
-	private float j;
+	private float coastSpeed;
 
-	private int k;
+	private int starts;
 
 	private object alarm;
 
@@ -57,7 +57,7 @@ public class roleMove : MonoBehaviour
 
 	public roleMove()
 	{
-		j = speed;
+		coastSpeed = speed;
 	}
 
 	public virtual void Start()
@@ -101,7 +101,6 @@ public class roleMove : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		// The distance is floored to a whole number, so the 2000 and 2500 limits compare against
 		// whole units.
 		farAway = (object)Mathf.FloorToInt(Vector3.Distance(base.transform.position, mothership.transform.position));
@@ -150,54 +149,54 @@ public class roleMove : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(GetComponent("option"), "visible"), (object)0))
 		{
 			bool spaceKey = Input.GetKeyDown("space");
-			// Space toggles between cruising and coasting. Stopping copies the current speed, i while
-			// it is still ramping up, into j so the coast starts from it; starting resets the ramp
-			// counter i to zero.
-			if (spaceKey == isTrue)
+			// Space toggles between cruising and coasting. Stopping copies the current speed,
+			// rampSpeed while it is still ramping up, into coastSpeed so the coast starts from it;
+			// starting resets rampSpeed to zero.
+			if (spaceKey)
 			{
 				if (moveFlag)
 				{
 					moveFlag = false;
-					j = i < speed ? i : speed;
+					coastSpeed = rampSpeed < speed ? rampSpeed : speed;
 				}
 				else
 				{
 					moveFlag = true;
-					// k only marks that the ship has been started at least once, so coasting can't
+					// starts only marks that the ship has been started at least once, so coasting can't
 					// run before the first start. It is reset to 1 while coasting, so it can't
 					// keep growing.
-					k = checked(k + 1);
-					i = 0f;
+					starts = checked(starts + 1);
+					rampSpeed = 0f;
 				}
 			}
-			// Coasting moves forward by j and loses 0.003 each frame until j reaches zero. With j
-			// at 0.3 that takes 100 frames.
-			if (k > 0 && !moveFlag && !(j <= 0f))
+			// Coasting moves forward by coastSpeed and loses 0.003 each frame until it reaches zero.
+			// From 0.3 that takes 100 frames.
+			if (starts > 0 && !moveFlag && !(coastSpeed <= 0f))
 			{
-				base.transform.Translate(0f, 0f, j);
-				SpeedIcon(j);
-				j -= 0.003f;
-				k = 1;
+				base.transform.Translate(0f, 0f, coastSpeed);
+				SpeedIcon(coastSpeed);
+				coastSpeed -= 0.003f;
+				starts = 1;
 			}
-			// Ramp-up after a start: i rises by 0.003 per frame until it reaches speed, then the
+			// Ramp-up after a start: rampSpeed rises by 0.003 per frame until it reaches speed, then the
 			// next block holds it there. Both blocks are skipped while a shift boost is held,
 			// because boosting drives movement itself.
-			if (moveFlag == isTrue && !(i >= speed) && ((!forwardKey || !leftShiftKey) && ((!forwardKey || !rightShiftKey) && ((!backKey || !leftShiftKey) && (!backKey || !rightShiftKey)))))
+			if (moveFlag && !(rampSpeed >= speed) && ((!forwardKey || !leftShiftKey) && ((!forwardKey || !rightShiftKey) && ((!backKey || !leftShiftKey) && (!backKey || !rightShiftKey)))))
 			{
-				base.transform.Translate(0f, 0f, i);
-				SpeedIcon(i);
-				i += 0.003f;
+				base.transform.Translate(0f, 0f, rampSpeed);
+				SpeedIcon(rampSpeed);
+				rampSpeed += 0.003f;
 			}
-			// Once i has passed speed, the ship cruises at speed. Boosting sets i above maxSpeed,
-			// so the ramp is skipped after a boost.
-			if (moveFlag == isTrue && !(i <= speed) && ((!forwardKey || !leftShiftKey) && ((!forwardKey || !rightShiftKey) && ((!backKey || !leftShiftKey) && (!backKey || !rightShiftKey)))))
+			// Once rampSpeed has passed speed, the ship cruises at speed. Boosting sets rampSpeed
+			// above maxSpeed, so the ramp is skipped after a boost.
+			if (moveFlag && !(rampSpeed <= speed) && ((!forwardKey || !leftShiftKey) && ((!forwardKey || !rightShiftKey) && ((!backKey || !leftShiftKey) && (!backKey || !rightShiftKey)))))
 			{
 				base.transform.Translate(0f, 0f, speed);
 				SpeedIcon(speed);
 			}
 			// Only the left shift case checks moveFlag, so right shift with forward or back
 			// changes speed and moves the ship even while it is stopped.
-			if ((moveFlag == isTrue && forwardKey && leftShiftKey) || (forwardKey && rightShiftKey))
+			if ((moveFlag && forwardKey && leftShiftKey) || (forwardKey && rightShiftKey))
 			{
 				// speed steps up by 0.003 and is then clamped, so it never stays above maxSpeed.
 				if (!(speed > maxSpeed))
@@ -210,9 +209,9 @@ public class roleMove : MonoBehaviour
 				}
 				base.transform.Translate(0f, 0f, speed);
 				SpeedIcon(speed);
-				// Pushing i above maxSpeed, and so above speed, puts the ship straight into
+				// Pushing rampSpeed above maxSpeed, and so above speed, puts the ship straight into
 				// cruising at the new speed once the boost ends, with no new ramp.
-				i = maxSpeed + 1f;
+				rampSpeed = maxSpeed + 1f;
 				// sparkNumber must not be more than 3, the size of sparkS, or the index lookup
 				// fails.
 				for (int index = 0; index < sparkNumber; index = checked(index + 1))
@@ -228,7 +227,7 @@ public class roleMove : MonoBehaviour
 					});
 				}
 			}
-			else if ((moveFlag == isTrue && backKey && leftShiftKey) || (backKey && rightShiftKey))
+			else if ((moveFlag && backKey && leftShiftKey) || (backKey && rightShiftKey))
 			{
 				// Mirror of the boost: speed steps down by 0.003 and is clamped so it never stays
 				// below minSpeed.
@@ -242,7 +241,7 @@ public class roleMove : MonoBehaviour
 				}
 				base.transform.Translate(0f, 0f, speed);
 				SpeedIcon(speed);
-				i = maxSpeed + 1f;
+				rampSpeed = maxSpeed + 1f;
 				for (int index = 0; index < sparkNumber; index = checked(index + 1))
 				{
 					bool emit = true;
