@@ -14,19 +14,19 @@ public class chapter5AI : UnityEngine.MonoBehaviour {
     private float nextLantern3 = 15F;
     private object lanternS;
     private int lanternSNumber = 1;
-    private object b;
+    private object startTime;
     public chapter5AI() {
     }
     public virtual void  Start() {
         // Index 0 holds the template lantern itself; spawned copies start at index 1, which is why
         // lanternSNumber starts at 1.
         lanternS = new UnityScript.Lang.Array(new object[]{lantern});
-        b = UnityEngine.Time.time;
+        startTime = UnityEngine.Time.time;
         // Offsets become absolute times, so the three carriers first drop 5, 10 and 15 seconds
         // after the scene starts, staggering them.
-        nextLantern1 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern1, b));
-        nextLantern2 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern2, b));
-        nextLantern3 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern3, b));
+        nextLantern1 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern1, startTime));
+        nextLantern2 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern2, startTime));
+        nextLantern3 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", nextLantern3, startTime));
     }
     public virtual void  Update() {
         if (!(shipB1B.transform.position.z >= 180)) {
